@@ -27,7 +27,7 @@ namespace WatchMe
         private SoundPlayer soundPlayer;
 
         private IContainer components;
-        private Timer fadeTimer;
+        private System.Windows.Forms.Timer fadeTimer;
         private ImageList iconList;
         private Button closeButton;
         private Label notificationText;
@@ -94,7 +94,7 @@ namespace WatchMe
         {
             components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(NotificationBox));
-            fadeTimer = new Timer(components);
+            fadeTimer = new System.Windows.Forms.Timer(components);
             iconList = new ImageList(components);
             closeButton = new Button();
             notificationText = new Label();
