@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.ServiceModel;
 using WatchMe.Properties;
-using WatchMe.WatchMeSrvRef;
 using System.Xml;
 using System.IO;
 

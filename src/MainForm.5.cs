@@ -32,7 +32,7 @@ namespace WatchMe
 				timerToReset.Reset();
 				// The action is recorded only when the reset actually happens. A declined prompt
 				// leaves no trace entry.
-				RecordTimerAction(timerToReset, TimerAction.TRACE_ACTION_RESET);
+				RecordTimerAction(timerToReset, (short) TimerControl.TimerAction.Reset);
 			}
 		}
 		#endregion
@@ -1307,7 +1307,7 @@ namespace WatchMe
 			}
 			// The cast assumes the sender is a TimerControl. A countdown sending this event would
 			// throw here.
-			RecordTimerAction((TimerControl) o, WatchMe.TimerAction.TRACE_ACTION_ALERT_FIRED);
+			RecordTimerAction((TimerControl) o, (short) TimerControl.TimerAction.AlertFired);
 		}
 	}
 }

@@ -12,6 +12,21 @@ namespace WatchMe
     public partial class MainForm : Form
     {
         /// <summary>
+        /// The service switches have private setters, so they are given here. The form is set up
+        /// from the config file when it is first shown (MainForm_Shown).
+        /// </summary>
+        public MainForm(bool wcfMode, bool wcfBasicBinding)
+        {
+            InitializeComponent();
+
+            WCFMode = wcfMode;
+            WCFBasicBinding = wcfBasicBinding;
+
+            // Removed again in Dispose
+            Microsoft.Win32.SystemEvents.PowerModeChanged += OnPowerModeChanged;
+        }
+
+        /// <summary>
         /// Builds the form from the settings file. Order matters: the file must exist and load
         /// before upgrades run, upgrades run before any setting is read, and tabs are created
         /// before the controls that are placed on them by category.

@@ -77,7 +77,7 @@ namespace WatchMe
         public Timer GetTimerByGUID(string guid)
         {
             // Null and empty GUIDs are rejected here and never reach the main form; the caller
-            // gets null, the same value as when nothing is found.
+            // gets an empty Timer, the same value as when nothing is found.
             if ((guid != null) && (guid.Length > 0))
             {
                 Program.main.WriteToServiceLog("GetTimerByGUID(" + guid + ")");
@@ -87,7 +87,7 @@ namespace WatchMe
             else
             {
                 Program.main.WriteToServiceLog("GetTimerByGUID() --> Invalid call. Cannot pass in a null or empty string. ");
-                return null;
+                return new Timer();
             }
 
 
