@@ -166,7 +166,9 @@ namespace WatchMe
         private decimal optionCountdownCostPerHour;
         private bool optionAlwaysOnTop;
         private bool optionStopTimersWhenSuspended;
-        private bool optionMinimizeToTaskbar;
+        // True as the option's default, so the resizes while the form is built leave it hidden
+        // (OnResize shows or hides the form when the option is off).
+        private bool optionMinimizeToTaskbar = true;
         private bool optionColourOddTimers;
         private Color optionOddColour;
         private bool optionPromptBeforeTabDelete;
