@@ -1,0 +1,9 @@
+// TEMPORARY stand-ins so that MainForm compiles; replaced by the real dialogs (branches items, dialogs).
+using System.Windows.Forms;
+
+namespace WatchMe
+{
+    public class TimerNote : Form { public TimerNote(string note, Control noteOwner, bool topMost) { } }
+    public class Options : Form { }
+    public class CopyToClipboardDialog : Form { public CopyToClipboardDialog(string configFileDirectory) { } }
+}
