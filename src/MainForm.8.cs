@@ -288,6 +288,14 @@ namespace WatchMe
             layoutPanel.Dock = DockStyle.Top;
             layoutPanel.GrowStyle = TableLayoutPanelGrowStyle.AddRows;
             layoutPanel.Name = "layoutPanel";
+            // Each item gets the row after the last one as its own cell position, and the panel is
+            // laid out at once: Mono finds a control by position only where the position is set,
+            // and gives a control's position as of the last layout, even while layout is suspended.
+            layoutPanel.ControlAdded += delegate (object sender, ControlEventArgs e)
+            {
+                layoutPanel.SetCellPosition(e.Control, new TableLayoutPanelCellPosition(0, layoutPanel.Controls.Count - 1));
+                layoutPanel.LayoutEngine.Layout(layoutPanel, new LayoutEventArgs(e.Control, "Parent"));
+            };
 
             TabPage tabPage = new TabPage(tabName);
             tabPage.Name = tabName;

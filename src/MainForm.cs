@@ -488,12 +488,13 @@ namespace WatchMe
                 }
 
                 // Files older than this only have the IsCountdown flag; ControlType is derived
-                // from it here, and the restore loop in SetUpForm relies on ControlType alone.
+                // from it here, and the restore loop in SetUpForm relies on ControlType alone. Files
+                // older than 2.2.0.8 have no IsCountdown yet: their timers are plain timers.
                 if (configVersion < new Version(2, 5, 0, 5))
                 {
                     foreach (ConfigurationData.TimersRow timerRow in configData.Timers.Rows)
                     {
-                        if (timerRow.IsCountdown)
+                        if (!timerRow.IsIsCountdownNull() && timerRow.IsCountdown)
                         {
                             timerRow.ControlType = (int)WatchMeControlType.WatchMeCountdown;
                         }
@@ -545,9 +546,7 @@ namespace WatchMe
                     }
                 }
 
-                // IsCountdown is filled in for these older files. It is placed after the
-                // ControlType block, so a file older than both reads IsCountdown while it is still
-                // null; keep that in mind if the blocks are reordered.
+                // IsCountdown is filled in for these older files.
                 if (configVersion < new Version("2.2.0.8"))
                 {
                     foreach (ConfigurationData.TimersRow timerRow in configData.Timers.Rows)

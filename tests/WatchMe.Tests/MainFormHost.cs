@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+// The tests drive forms and share the registry and the clipboard, so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WatchMe.Tests
+{
+    /// <summary>
+    /// Starts MainForm as Program does, on a config folder of the test's own.
+    /// </summary>
+    internal static class MainFormHost
+    {
+        public static string NewConfigDirectory()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), "watchme-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(directory);
+            return directory;
+        }
+
+        /// <summary>
+        /// Showing the form runs SetUpForm (MainForm_Shown), which reads or creates the config file.
+        /// </summary>
+        public static MainForm Start(string configDirectory)
+        {
+            MainForm form = new MainForm(false, false);
+            form.ConfigFileDirectory = configDirectory;
+            Program.main = form;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>
+        /// Closes the form as the user would: it stops what runs and saves.
+        /// </summary>
+        public static void Quit(MainForm form)
+        {
+            form.Close();
+            form.Dispose();
+            Application.DoEvents();
+        }
+
+        public static T Call<T>(object target, string method, params object[] args)
+        {
+            return (T)target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(target, args);
+        }
+
+        public static List<T> Items<T>(MainForm form, string tabName) where T : Control
+        {
+            TabControl tabs = (TabControl)form.Controls["tabControl"];
+            List<T> items = new List<T>();
+            foreach (Control control in tabs.TabPages[tabName].Controls[0].Controls)
+            {
+                if (control is T)
+                {
+                    items.Add((T)control);
+                }
+            }
+            return items;
+        }
+    }
+
+    /// <summary>
+    /// Answers the message boxes that a job shows, as the user would, and keeps their texts.
+    /// </summary>
+    internal sealed class MessageBoxAnswer : IDisposable
+    {
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        public readonly List<string> Texts = new List<string>();
+
+        public MessageBoxAnswer(DialogResult answer)
+        {
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form open in new List<Form>(EnumerateForms()))
+                {
+                    if (open.GetType().Name == "MessageBoxForm")
+                    {
+                        Texts.Add(open.Text + ": " + MessageText(open));
+                        open.DialogResult = answer;
+                        open.Close();
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        private static IEnumerable<Form> EnumerateForms()
+        {
+            foreach (Form open in Application.OpenForms)
+            {
+                yield return open;
+            }
+        }
+
+        private static string MessageText(Form box)
+        {
+            System.Reflection.FieldInfo field = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            return field == null ? string.Empty : (string)field.GetValue(box);
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WatchMe.Tests
+{
+    public class MainFormTests
+    {
+        [Fact]
+        public void FirstStartCreatesTheDefaultItemsAndARestartRestoresThem()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            MainForm form = MainFormHost.Start(directory);
+
+            Assert.True(File.Exists(Path.Combine(directory, "WatchMeConfig.xml")));
+            Assert.Equal(new[] { "Timer 1", "Timer 2", "Timer 3", "Timer 4", "Timer 5 (with alert)" }, MainFormHost.Items<TimerControl>(form, "General").Select(t => t.TimerName));
+            Assert.Equal(5, MainFormHost.Items<TimerControl>(form, "General").Single(t => t.TimerName.StartsWith("Timer 5")).TimerAlert.Minutes);
+            Assert.Equal(TimeSpan.FromHours(1).Ticks, MainFormHost.Items<CountdownControl>(form, "General").Single().DefaultTicks);
+            Assert.Equal(42, MainFormHost.Items<CounterControl>(form, "General").Single().CurrentCount);
+
+            MainFormHost.Items<CounterControl>(form, "General").Single().Increment();
+            form.Width = 700;
+            MainFormHost.Quit(form);
+
+            form = MainFormHost.Start(directory);
+            Assert.Equal(5, MainFormHost.Items<TimerControl>(form, "General").Count);
+            Assert.Equal(43, MainFormHost.Items<CounterControl>(form, "General").Single().CurrentCount);
+            Assert.Equal(700, form.Width);
+            MainFormHost.Quit(form);
+        }
+
+        [Fact]
+        public void AnOldConfigFileIsUpgradedOnStart()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            File.WriteAllText(Path.Combine(directory, "WatchMeConfig.xml"),
+                "<ConfigurationData>" +
+                "<Timers><TimerGUID>" + Guid.NewGuid() + "</TimerGUID><CurrentTicks>600000000</CurrentTicks><Name>Old</Name><Note /><Autostart>false</Autostart><Autoreset>false</Autoreset><Hotkey /><NoteHeight>400</NoteHeight><NoteWidth>400</NoteWidth><FlagIcon>0</FlagIcon></Timers>" +
+                "<Settings><Key>version</Key><Value>2.0.0</Value></Settings>" +
+                "<Settings><Key>displayInFractions</Key><Value>True</Value></Settings>" +
+                "<Settings><Key>height</Key><Value>300</Value></Settings>" +
+                "</ConfigurationData>");
+
+            MainForm form = MainFormHost.Start(directory);
+
+            // No tab in the file: a default tab is made and the timer put on it; fractions become
+            // the decimal time format.
+            TimerControl timer = MainFormHost.Items<TimerControl>(form, "General").Single();
+            Assert.Equal("Old", timer.TimerName);
+            Assert.Equal(0, form.OptionTimerTimeFormat);
+            MainFormHost.Quit(form);
+
+            string saved = File.ReadAllText(Path.Combine(directory, "WatchMeConfig.xml"));
+            Assert.DoesNotContain("displayInFractions", saved);
+            Assert.DoesNotContain("<Key>height</Key>", saved);
+            Assert.Contains("<Value>WatchMeConfig</Value>", saved);
+        }
+
+        [Fact]
+        public void ACorruptConfigFileEndsSetUp()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            File.WriteAllText(Path.Combine(directory, "WatchMeConfig.xml"), "<ConfigurationData><Timers>");
+
+            using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.OK))
+            {
+                Assert.Throws<ConstructorAbortedException>(() => MainFormHost.Start(directory));
+                Assert.Contains("corrupted", answer.Texts.Single());
+            }
+        }
+
+        [Fact]
+        public void RenamingAndDeletingTabsKeepTheItemsCategoriesInStep()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            MainForm form = MainFormHost.Start(directory);
+            TabPage work = MainFormHost.Call<TabPage>(form, "AddNewTab", "Work");
+            Assert.Null(MainFormHost.Call<TabPage>(form, "AddNewTab", "Work"));
+            form.AddNewTimerToTab("Work");
+
+            MainFormHost.Call<object>(form, "RenameTab", MainFormHost.Call<TabPage>(form, "GetTab", "General"), "Home");
+            Assert.All(MainFormHost.Items<TimerControl>(form, "Home"), t => Assert.Equal("Home", t.Category));
+
+            MainFormHost.Call<object>(form, "DeleteTab", work);
+            MainFormHost.Quit(form);
+
+            form = MainFormHost.Start(directory);
+            Assert.Equal(new[] { "Home" }, form.ServiceGetTabList());
+            Assert.Equal(5, MainFormHost.Items<TimerControl>(form, "Home").Count);
+            MainFormHost.Quit(form);
+        }
+    }
+}
