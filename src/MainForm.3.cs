@@ -1104,7 +1104,10 @@ namespace WatchMe
                 if (sourceTab.Name != destinationTab.Name)
                 {
                     sourcePanel.SuspendLayout();
-                    
+
+                    // Taken out of its old panel first, so the rows there close up.
+                    RemoveTimer(timerToMove, false, false);
+
                     PutTimerOnTab(timerToMove, GetLayoutPanelForTab(destinationTab), true, true);
                     // Category is set to the destination tab name, so the item's category follows
                     // the tab it sits on.
@@ -1130,6 +1133,8 @@ namespace WatchMe
                 if (sourceTab.Name != destinationTab.Name)
                 {
                     sourcePanel.SuspendLayout();
+
+                    RemoveCounter(counterToMove, false, false);
 
                     PutCounterOnTab(counterToMove, GetLayoutPanelForTab(destinationTab), true, true);
                     counterToMove.Category = destinationTabName;

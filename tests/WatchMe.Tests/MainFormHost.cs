@@ -49,15 +49,20 @@ namespace WatchMe.Tests
             return (T)target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(target, args);
         }
 
+        /// <summary>
+        /// The items of type T on the tab, in the order of their rows.
+        /// </summary>
         public static List<T> Items<T>(MainForm form, string tabName) where T : Control
         {
             TabControl tabs = (TabControl)form.Controls["tabControl"];
+            TableLayoutPanel panel = (TableLayoutPanel)tabs.TabPages[tabName].Controls[0];
             List<T> items = new List<T>();
-            foreach (Control control in tabs.TabPages[tabName].Controls[0].Controls)
+            for (int row = 0; row < panel.Controls.Count; row++)
             {
-                if (control is T)
+                T item = panel.GetControlFromPosition(0, row) as T;
+                if (item != null)
                 {
-                    items.Add((T)control);
+                    items.Add(item);
                 }
             }
             return items;

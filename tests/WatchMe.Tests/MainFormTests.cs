@@ -91,5 +91,56 @@ namespace WatchMe.Tests
             Assert.Equal(5, MainFormHost.Items<TimerControl>(form, "Home").Count);
             MainFormHost.Quit(form);
         }
+
+        [Fact]
+        public void CountersAreAddedMovedAndKeptAcrossARestart()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            MainForm form = MainFormHost.Start(directory);
+            MainFormHost.Call<object>(form, "HideTotal");
+            CounterControl laps = form.AddNewCounter();
+            laps.CounterName = "Laps";
+            laps.Increment();
+            laps.Increment();
+            laps.Decrement();
+            laps.FlagIcon = 3;
+
+            // The default counter, just above, goes to a new tab; Up then swaps Laps with the
+            // countdown above it.
+            MainFormHost.Call<TabPage>(form, "AddNewTab", "Work");
+            form.MoveCounterToTab(MainFormHost.Items<CounterControl>(form, "General").First(), "Work");
+            MainFormHost.Call<object>(form, "controlUp_Click", laps, EventArgs.Empty);
+            MainFormHost.Quit(form);
+
+            form = MainFormHost.Start(directory);
+            CounterControl restored = MainFormHost.Items<CounterControl>(form, "General").Single();
+            Assert.Equal("Laps", restored.CounterName);
+            Assert.Equal(1, restored.CurrentCount);
+            Assert.Equal(3, restored.FlagIcon);
+            Assert.Equal(5, MainFormHost.Items<Control>(form, "General").IndexOf(restored));
+            Assert.Equal(42, MainFormHost.Items<CounterControl>(form, "Work").Single().CurrentCount);
+            MainFormHost.Quit(form);
+        }
+
+        [Fact]
+        public void AForcedBackupWritesABakFileAndTheCapRemovesTheOldest()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            MainForm form = MainFormHost.Start(directory);
+            form.OptionBackupFileCap = 2;
+            string oldest = Path.Combine(directory, "WatchMeConfig.xml.01-Jan-2020-000000.bak");
+            File.WriteAllText(oldest, string.Empty);
+            System.Threading.Thread.Sleep(1100);
+            File.WriteAllText(Path.Combine(directory, "WatchMeConfig.xml.02-Jan-2020-000000.bak"), string.Empty);
+            System.Threading.Thread.Sleep(1100);
+
+            MainFormHost.Call<object>(form, "forceABackupToolStripMenuItem_Click", null, EventArgs.Empty);
+
+            string[] backups = Directory.GetFiles(directory, "*.bak");
+            Assert.Equal(2, backups.Length);
+            Assert.DoesNotContain(oldest, backups);
+            Assert.Contains(backups, b => File.ReadAllText(b).Contains("<ConfigurationData"));
+            MainFormHost.Quit(form);
+        }
     }
 }
