@@ -208,7 +208,9 @@ namespace WatchMe
             // value stays the same across launches.
             instanceGUID = GetSettingValue(INSTANCEGUID, Guid.NewGuid().ToString());
 
-            // Set up the Tabs
+            // Set up the Tabs. The focus moves off the old tabs first: Mono's tab control throws
+            // when the tab that holds the focus is cleared.
+            ActiveControl = tabControl;
             tabControl.TabPages.Clear();
             // Reset before tabs are added so total controls are created fresh by ShowTotal below.
             totalControlsExist = false;

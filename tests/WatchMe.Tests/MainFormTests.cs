@@ -142,5 +142,56 @@ namespace WatchMe.Tests
             Assert.Contains(backups, b => File.ReadAllText(b).Contains("<ConfigurationData"));
             MainFormHost.Quit(form);
         }
+        [Fact]
+        public void DataFilesMoveToAnotherFolderAndNewOnesAreCreatedInAnEmptyOne()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            MainForm form = MainFormHost.Start(directory);
+            form.AddNewCounter();
+            string moved = MainFormHost.NewConfigDirectory();
+
+            Assert.True(form.MoveConfigFiles(moved));
+            Assert.False(File.Exists(Path.Combine(directory, "WatchMeConfig.xml")));
+            Assert.True(File.Exists(Path.Combine(moved, "WatchMeConfig.xml")));
+            Assert.Equal(moved, form.ConfigFileDirectory);
+
+            string fresh = MainFormHost.NewConfigDirectory();
+            using (new MessageBoxAnswer(DialogResult.Yes))
+            {
+                Assert.True(form.RepointAtExistingConfigFiles(fresh));
+            }
+            Assert.Equal(fresh, form.ConfigFileDirectory);
+            Assert.Single(MainFormHost.Items<CounterControl>(form, "General"));
+            MainFormHost.Quit(form);
+        }
+
+        [Fact]
+        public void GoProRefusesAWrongKeyAndUnregisteringClearsTheKey()
+        {
+            MainForm form = MainFormHost.Start(MainFormHost.NewConfigDirectory());
+            Registration registration = new Registration();
+            registration.Show(form);
+            registration.Controls.Find("email", true)[0].Text = "someone@example.com";
+            registration.Controls.Find("key", true)[0].Text = "0123456789ABCDEF0123456789ABCDEF";
+            using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.OK))
+            {
+                ((Button)registration.Controls.Find("registerButton", true)[0]).PerformClick();
+                Assert.Contains("invalid", answer.Texts.Single());
+            }
+            Assert.False(form.Pro);
+            registration.Close();
+
+            // A registered copy (set by the test itself) loses Pro and its key.
+            form.RegEmail = "someone@example.com";
+            form.RegKey = "KEY";
+            form.Pro = true;
+            using (new MessageBoxAnswer(DialogResult.Yes))
+            {
+                MainFormHost.Call<object>(form, "unregisterApplicationToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+            Assert.False(form.Pro);
+            Assert.Equal(string.Empty, form.RegKey);
+            MainFormHost.Quit(form);
+        }
     }
 }
