@@ -4,6 +4,4 @@ using System.Windows.Forms;
 namespace WatchMe
 {
     public class TimerNote : Form { public TimerNote(string note, Control noteOwner, bool topMost) { } }
-    public class Options : Form { }
-    public class CopyToClipboardDialog : Form { public CopyToClipboardDialog(string configFileDirectory) { } }
 }
