@@ -1,0 +1,90 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WatchMe.Tests
+{
+    public class OptionsTests
+    {
+        private static Options Open(MainForm form)
+        {
+            Options options = new Options();
+            options.Show(form);
+            return options;
+        }
+
+        private static T Find<T>(Form dialog, string name) where T : Control
+        {
+            return (T)dialog.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// One option of each kind of control: a format list, a number, a check box, a colour
+        /// swatch, the opacity and the backup unit.
+        /// </summary>
+        private static void ChangeOptions(Options options)
+        {
+            Find<ComboBox>(options, "timerTimeFormat").SelectedIndex = 5;
+            Find<NumericUpDown>(options, "timerCostPerHour").Value = 80.5m;
+            Find<CheckBox>(options, "promptBeforeTabDelete").Checked = false;
+            Find<Button>(options, "counterForeColour").BackColor = Color.Red;
+            Find<NumericUpDown>(options, "opacity").Value = 80;
+            Find<ComboBox>(options, "backupUnit").SelectedIndex = 2;
+        }
+
+        [Fact]
+        public void OkAppliesTheChangedOptionsAndARestartKeepsThem()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            MainForm form = MainFormHost.Start(directory);
+            Options options = Open(form);
+            ChangeOptions(options);
+            Find<Button>(options, "okButton").PerformClick();
+
+            Assert.Equal(5, form.OptionTimerTimeFormat);
+            Assert.Equal(Color.Red.ToArgb(), form.OptionCounterForeColour.ToArgb());
+            MainFormHost.Quit(form);
+
+            form = MainFormHost.Start(directory);
+            Assert.Equal(5, form.OptionTimerTimeFormat);
+            Assert.Equal(80.5m, form.OptionCostPerHour);
+            Assert.False(form.OptionPromptBeforeTabDelete);
+            Assert.Equal(Color.Red.ToArgb(), form.OptionCounterForeColour.ToArgb());
+            Assert.Equal(0.8, form.Opacity, 2);
+            Assert.Equal((int)BackUpUnit.Day, form.OptionBackupUnit);
+            MainFormHost.Quit(form);
+        }
+
+        [Fact]
+        public void CancelChangesNothing()
+        {
+            MainForm form = MainFormHost.Start(MainFormHost.NewConfigDirectory());
+            Options options = Open(form);
+            ChangeOptions(options);
+            Find<Button>(options, "cancelButton").PerformClick();
+
+            Assert.Equal((int)ElapsedTimeFormat.HoursMinutesSeconds, form.OptionTimerTimeFormat);
+            Assert.Equal(50m, form.OptionCostPerHour);
+            Assert.True(form.OptionPromptBeforeTabDelete);
+            Assert.NotEqual(Color.Red.ToArgb(), form.OptionCounterForeColour.ToArgb());
+            Assert.Equal(1.0, form.Opacity, 2);
+            Assert.Equal((int)BackUpUnit.Hour, form.OptionBackupUnit);
+            MainFormHost.Quit(form);
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TheTimerLeftOnWarningIsOnlyOpenToPro(bool pro)
+        {
+            MainForm form = MainFormHost.Start(MainFormHost.NewConfigDirectory());
+            form.Pro = pro;
+            Options options = Open(form);
+
+            Assert.Equal(pro, Find<CheckBox>(options, "warnIfTimerLeftOn").Enabled);
+            Assert.Equal(pro, Find<NumericUpDown>(options, "timerLeftOnMinutes").Enabled);
+            options.Close();
+            MainFormHost.Quit(form);
+        }
+    }
+}
