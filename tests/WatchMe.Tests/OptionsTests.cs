@@ -32,6 +32,19 @@ namespace WatchMe.Tests
             Find<ComboBox>(options, "backupUnit").SelectedIndex = 2;
         }
 
+        /// <summary>
+        /// The options ChangeOptions sets, either as it sets them or as a new config has them.
+        /// </summary>
+        private static void AssertOptions(MainForm form, bool changed)
+        {
+            Assert.Equal(changed ? 5 : (int)ElapsedTimeFormat.HoursMinutesSeconds, form.OptionTimerTimeFormat);
+            Assert.Equal(changed ? 80.5m : 50m, form.OptionCostPerHour);
+            Assert.Equal(!changed, form.OptionPromptBeforeTabDelete);
+            Assert.Equal(changed, form.OptionCounterForeColour.ToArgb() == Color.Red.ToArgb());
+            Assert.Equal(changed ? 0.8 : 1.0, form.Opacity, 2);
+            Assert.Equal((int)(changed ? BackUpUnit.Day : BackUpUnit.Hour), form.OptionBackupUnit);
+        }
+
         [Fact]
         public void OkAppliesTheChangedOptionsAndARestartKeepsThem()
         {
@@ -41,17 +54,10 @@ namespace WatchMe.Tests
             ChangeOptions(options);
             Find<Button>(options, "okButton").PerformClick();
 
-            Assert.Equal(5, form.OptionTimerTimeFormat);
-            Assert.Equal(Color.Red.ToArgb(), form.OptionCounterForeColour.ToArgb());
+            AssertOptions(form, true);
             MainFormHost.Quit(form);
-
             form = MainFormHost.Start(directory);
-            Assert.Equal(5, form.OptionTimerTimeFormat);
-            Assert.Equal(80.5m, form.OptionCostPerHour);
-            Assert.False(form.OptionPromptBeforeTabDelete);
-            Assert.Equal(Color.Red.ToArgb(), form.OptionCounterForeColour.ToArgb());
-            Assert.Equal(0.8, form.Opacity, 2);
-            Assert.Equal((int)BackUpUnit.Day, form.OptionBackupUnit);
+            AssertOptions(form, true);
             MainFormHost.Quit(form);
         }
 
@@ -63,12 +69,7 @@ namespace WatchMe.Tests
             ChangeOptions(options);
             Find<Button>(options, "cancelButton").PerformClick();
 
-            Assert.Equal((int)ElapsedTimeFormat.HoursMinutesSeconds, form.OptionTimerTimeFormat);
-            Assert.Equal(50m, form.OptionCostPerHour);
-            Assert.True(form.OptionPromptBeforeTabDelete);
-            Assert.NotEqual(Color.Red.ToArgb(), form.OptionCounterForeColour.ToArgb());
-            Assert.Equal(1.0, form.Opacity, 2);
-            Assert.Equal((int)BackUpUnit.Hour, form.OptionBackupUnit);
+            AssertOptions(form, false);
             MainFormHost.Quit(form);
         }
 
