@@ -157,6 +157,7 @@ namespace WatchMe
             // timerTimeFormat
             // 
             this.timerTimeFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.timerTimeFormat.DropDownWidth = 360;
             this.timerTimeFormat.FormattingEnabled = true;
             this.timerTimeFormat.Items.AddRange(new object[] {
                         "Hours, decimal",
