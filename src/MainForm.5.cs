@@ -678,10 +678,12 @@ namespace WatchMe
 		{
 			if(timerToSet != null)
 			{
-				if(timerToSet.InvokeRequired)
+				// The tab control marshals, not the timer: a timer on a tab never shown has no
+				// handle, and Mono then runs the timer's Invoke on the calling thread.
+				if(this.tabControl.InvokeRequired)
 				{
 					SetTimerValueDelegate delegateMethod = new SetTimerValueDelegate(this.ServiceSetTimerName);
-					timerToSet.Invoke(delegateMethod, new object[] {timerToSet, name});
+					this.tabControl.Invoke(delegateMethod, new object[] {timerToSet, name});
 				}
 				else
 				{
@@ -702,10 +704,10 @@ namespace WatchMe
 		{
 			if(timerToSet != null)
 			{
-				if(timerToSet.InvokeRequired)
+				if(this.tabControl.InvokeRequired)
 				{
 					SetTimerValueDelegate delegateMethod = new SetTimerValueDelegate(this.ServiceSetTimerNote);
-					timerToSet.Invoke(delegateMethod, new object[] {timerToSet, note});
+					this.tabControl.Invoke(delegateMethod, new object[] {timerToSet, note});
 				}
 				else
 				{
@@ -867,12 +869,12 @@ namespace WatchMe
 
 			if(target != null)
 			{
-				if(target.InvokeRequired)
+				if(this.tabControl.InvokeRequired)
 				{
 					TimerDelegate delegateMethod = new TimerDelegate(this.StopTimer);
 					// Invoke blocks until the UI thread has stopped the timer, so success is
 					// reported only afterwards.
-					target.Invoke(delegateMethod, new object[] {target, false});
+					this.tabControl.Invoke(delegateMethod, new object[] {target, false});
 				}
 				else
 				{
@@ -900,10 +902,10 @@ namespace WatchMe
 
 			if(target != null)
 			{
-				if(target.InvokeRequired)
+				if(this.tabControl.InvokeRequired)
 				{
 					TimerDelegate delegateMethod = new TimerDelegate(this.StopTimer);
-					target.Invoke(delegateMethod, new object[] {target, false});
+					this.tabControl.Invoke(delegateMethod, new object[] {target, false});
 				}
 				else
 				{
@@ -951,10 +953,10 @@ namespace WatchMe
 
 			if(target != null)
 			{
-				if(target.InvokeRequired)
+				if(this.tabControl.InvokeRequired)
 				{
 					TimerDelegate delegateMethod = new TimerDelegate(this.StartTimer);
-					target.Invoke(delegateMethod, new object[] {target, false});
+					this.tabControl.Invoke(delegateMethod, new object[] {target, false});
 				}
 				else
 				{
@@ -982,10 +984,10 @@ namespace WatchMe
 
 			if(target != null)
 			{
-				if(target.InvokeRequired)
+				if(this.tabControl.InvokeRequired)
 				{
 					TimerDelegate delegateMethod = new TimerDelegate(this.StartTimer);
-					target.Invoke(delegateMethod, new object[] {target, false});
+					this.tabControl.Invoke(delegateMethod, new object[] {target, false});
 				}
 				else
 				{
@@ -1034,10 +1036,10 @@ namespace WatchMe
 
 			if(target != null)
 			{
-				if(target.InvokeRequired)
+				if(this.tabControl.InvokeRequired)
 				{
 					TimerDelegate delegateMethod = new TimerDelegate(this.ResetTimer);
-					target.Invoke(delegateMethod, new object[] {target, false});
+					this.tabControl.Invoke(delegateMethod, new object[] {target, false});
 				}
 				else
 				{
@@ -1065,10 +1067,10 @@ namespace WatchMe
 
 			if(target != null)
 			{
-				if(target.InvokeRequired)
+				if(this.tabControl.InvokeRequired)
 				{
 					TimerDelegate delegateMethod = new TimerDelegate(this.ResetTimer);
-					target.Invoke(delegateMethod, new object[] {target, false});
+					this.tabControl.Invoke(delegateMethod, new object[] {target, false});
 				}
 				else
 				{
@@ -1115,12 +1117,12 @@ namespace WatchMe
 
 			if(target != null)
 			{
-				if(target.InvokeRequired)
+				if(this.tabControl.InvokeRequired)
 				{
 					RemoveTimerDelegate delegateMethod = new RemoveTimerDelegate(this.RemoveTimer);
 					// The two true flags are passed to RemoveTimer the same way as when the user
 					// deletes a timer from the UI.
-					target.Invoke(delegateMethod, new object[] {target, true, true});
+					this.tabControl.Invoke(delegateMethod, new object[] {target, true, true});
 				}
 				else
 				{
@@ -1148,10 +1150,10 @@ namespace WatchMe
 
 			if(target != null)
 			{
-				if(target.InvokeRequired)
+				if(this.tabControl.InvokeRequired)
 				{
 					RemoveTimerDelegate delegateMethod = new RemoveTimerDelegate(this.RemoveTimer);
-					target.Invoke(delegateMethod, new object[] {target, true, true});
+					this.tabControl.Invoke(delegateMethod, new object[] {target, true, true});
 				}
 				else
 				{
