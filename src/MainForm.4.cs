@@ -446,7 +446,13 @@ namespace WatchMe
                             Uri downloadUri;
 
                             if (Uri.TryCreate(downloadURL, UriKind.Absolute, out downloadUri) && (downloadUri.Scheme == Uri.UriSchemeHttp || downloadUri.Scheme == Uri.UriSchemeHttps)) {
-                                Process.Start(downloadUri.AbsoluteUri);
+                                try {
+                                    Process.Start(downloadUri.AbsoluteUri);
+                                }
+                                catch (Win32Exception) {
+                                    // Mono finds the desktop's opener for an address but does not run it
+                                    Process.Start("xdg-open", downloadUri.AbsoluteUri);
+                                }
                             }
                         }
                     }
