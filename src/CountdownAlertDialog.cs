@@ -430,7 +430,7 @@ namespace WatchMe
             {
 
                 this.launchLinkLabel.LinkVisited = true;
-                System.Diagnostics.Process.Start(this.launchLinkLabel.Text);
+                Program.Open(this.launchLinkLabel.Text);
 
             }
         }
@@ -461,7 +461,7 @@ namespace WatchMe
 
         private void proImage_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.vendor.example/help/go-pro/");
+            Program.Open("http://www.vendor.example/help/go-pro/");
         }
 
         #endregion

@@ -446,13 +446,7 @@ namespace WatchMe
                             Uri downloadUri;
 
                             if (Uri.TryCreate(downloadURL, UriKind.Absolute, out downloadUri) && (downloadUri.Scheme == Uri.UriSchemeHttp || downloadUri.Scheme == Uri.UriSchemeHttps)) {
-                                try {
-                                    Process.Start(downloadUri.AbsoluteUri);
-                                }
-                                catch (Win32Exception) {
-                                    // Mono finds the desktop's opener for an address but does not run it
-                                    Process.Start("xdg-open", downloadUri.AbsoluteUri);
-                                }
+                                Program.Open(downloadUri.AbsoluteUri);
                             }
                         }
                     }

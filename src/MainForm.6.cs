@@ -864,7 +864,7 @@ namespace WatchMe {
         /// <param name="sender">ToolStripMenuItem</param>
         /// <param name="e">EventArgs</param>
         private void watchMeHomeToolStripMenuItem_Click(object sender, EventArgs e) {
-            System.Diagnostics.Process.Start("http://www.aldalin.example/help/");
+            Program.Open("http://www.aldalin.example/help/");
         }
 
         /// <summary>
@@ -873,7 +873,7 @@ namespace WatchMe {
         /// <param name="sender">ToolStripMenuItem</param>
         /// <param name="e">EventArgs</param>
         private void shortcutKeysHelpToolStripItem_Click(object sender, EventArgs e) {
-            System.Diagnostics.Process.Start("http://www.aldalin.example/help/shortcut-keys/");
+            Program.Open("http://www.aldalin.example/help/shortcut-keys/");
         }
 
         /// <summary>
@@ -882,7 +882,7 @@ namespace WatchMe {
         /// <param name="sender">ToolStripMenuItem</param>
         /// <param name="e">EventArgs</param>
         private void twitterToolStripMenuItem_Click(object sender, EventArgs e) {
-            System.Diagnostics.Process.Start("http://www.twitter.com/aldalin/");
+            Program.Open("http://www.twitter.com/aldalin/");
         }
 
         /// <summary>
@@ -900,7 +900,7 @@ namespace WatchMe {
         /// <param name="sender">ToolStripMenuItem</param>
         /// <param name="e">EventArgs</param>
         private void makeADonationToolStripMenuItem_Click(object sender, EventArgs e) {
-            System.Diagnostics.Process.Start("http://www.aldalin.example/donate/");
+            Program.Open("http://www.aldalin.example/donate/");
         }
 
         /// <summary>

@@ -66,7 +66,7 @@ namespace WatchMe
         private void filesHelpLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             filesHelpLink.LinkVisited = true;
-            System.Diagnostics.Process.Start("http://www.aldalin.example/help/watchmes-files/");
+            Program.Open("http://www.aldalin.example/help/watchmes-files/");
         }
 
         private void closeButton_Click(object sender, EventArgs e)
@@ -79,13 +79,13 @@ namespace WatchMe
             configFileLink.LinkVisited = true;
             // The shell opens whatever the link text holds, so this depends on the label holding a
             // folder or file path.
-            System.Diagnostics.Process.Start( configFileLink.Text );
+            Program.Open( configFileLink.Text );
         }
 
         private void dropboxLink_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
         {
             dropboxLink.LinkVisited = true;
-            System.Diagnostics.Process.Start( "http://db.tt/vjnWBWf3" );
+            Program.Open( "http://db.tt/vjnWBWf3" );
         }
 
         /// <summary>

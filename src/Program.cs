@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.Windows.Forms;
 
 namespace WatchMe
@@ -39,9 +41,6 @@ namespace WatchMe
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // Lets the abort thrown during set-up reach the catch below instead of the
-            // unhandled-exception dialog.
-            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
 
             main = new MainForm(wcfMode, wcfBasicBinding);
             main.DebugMode = debugMode;
@@ -53,6 +52,22 @@ namespace WatchMe
             catch (ConstructorAbortedException)
             {
                 // Set-up has already told the user why; end quietly.
+            }
+        }
+
+        /// <summary>
+        /// Opens a web address, folder or file with the desktop's opener. Mono on these machines
+        /// finds the opener (xdg-open) but does not run it, so it is then started by name.
+        /// </summary>
+        public static void Open(string target)
+        {
+            try
+            {
+                Process.Start(target);
+            }
+            catch (Win32Exception)
+            {
+                Process.Start("xdg-open", "\"" + target + "\"");
             }
         }
     }

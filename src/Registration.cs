@@ -28,7 +28,7 @@ namespace WatchMe
 
         private void donationLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("http://www.aldalin.example/donate/");
+            Program.Open("http://www.aldalin.example/donate/");
         }
 
         private void registerButton_Click(object sender, EventArgs e)
@@ -98,7 +98,7 @@ namespace WatchMe
 
         private void proPicture_Click( object sender, EventArgs e )
         {
-            Process.Start("http://www.aldalin.example/help/go-pro/");
+            Program.Open("http://www.aldalin.example/help/go-pro/");
         }
 
         protected override void Dispose( bool disposing )
