@@ -446,7 +446,7 @@ namespace WatchMe
                             Uri downloadUri;
 
                             if (Uri.TryCreate(downloadURL, UriKind.Absolute, out downloadUri) && (downloadUri.Scheme == Uri.UriSchemeHttp || downloadUri.Scheme == Uri.UriSchemeHttps)) {
-                                Process.Start(downloadUri.AbsoluteUri);
+                                Program.Open(downloadUri.AbsoluteUri);
                             }
                         }
                     }
