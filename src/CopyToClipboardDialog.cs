@@ -86,6 +86,9 @@ namespace WatchMe
         }
 
 
+        /// <summary>
+        /// HH:MM:SS, days folded into hours as the totals show them.
+        /// </summary>
         private string FormatTime(long ticks)
         {
             TimeSpan time = new TimeSpan(ticks);
