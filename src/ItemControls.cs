@@ -1,0 +1,295 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Media;
+using System.Windows.Forms;
+
+namespace WatchMe
+{
+	/// <summary>
+	/// What the timer and countdown rows do alike, kept once for both.
+	/// </summary>
+	internal static class ItemControls
+	{
+		private const int MAX_CHARACTERS_IN_NOTE_TOOLTIP = 50;
+
+		/// <summary>
+		/// Formats ticks in one of the ten formats of TotalTimeControl.DisplayTime; format 4 is the
+		/// cost at costPerHour.
+		/// </summary>
+		internal static string FormatTicks(long ticks, int timeFormat, decimal costPerHour)
+		{
+			TimeSpan time = new TimeSpan(ticks);
+			// Days are folded into hours, as in the totals, so a time past a day keeps counting up.
+			int hours = time.Hours + (time.Days * 24);
+
+			switch (timeFormat)
+			{
+				case 0: // Hours, decimal
+					return string.Format("{0:#0.00}", time.TotalHours);
+				case 1: // HH:MM
+					return string.Format("{0:#00}:{1:00}", hours, time.Minutes);
+				case 3: // HH:MM:SS.SS
+					return string.Format("{0:#00}:{1:00}:{2:00}.{3:00}", hours, time.Minutes, time.Seconds, time.Milliseconds / 10);
+				case 4: // Cost
+					return string.Format("{0:C}", Decimal.Multiply((decimal)time.TotalHours, costPerHour));
+				case 5: // Minutes
+					return string.Format("{0:#0}", time.TotalMinutes);
+				case 6: // Hours, decimal, 1 digit
+					return string.Format("{0:#0.0}", time.TotalHours);
+				case 7: // DD:HH:MM:SS
+					return string.Format("{0:#00}:{1:00}:{2:00}:{3:00}", time.Days, time.Hours, time.Minutes, time.Seconds);
+				case 8: // Seconds
+					return string.Format("{0:#0}", time.TotalSeconds);
+				case 9: // Hours rounded up to the next 6 minutes
+					return string.Format("{0:#0.0}", Math.Ceiling(time.TotalHours * 10) / 10);
+				default: // 2, HH:MM:SS
+					return string.Format("{0:#00}:{1:00}:{2:00}", hours, time.Minutes, time.Seconds);
+			}
+		}
+
+		/// <summary>
+		/// The message box waits for a click, so it comes after the beep, the sound and the launch.
+		/// A file that is gone is skipped, as the alert dialog's own links do.
+		/// </summary>
+		internal static void RunAlertActions(TimerAlert alert, IWin32Window owner, string message)
+		{
+			if (alert.BeepOnAlert)
+			{
+				SystemSounds.Beep.Play();
+			}
+
+			if (alert.PlaySoundOnAlert && File.Exists(alert.SoundPath))
+			{
+				new SoundPlayer(alert.SoundPath).Play();
+			}
+
+			if (alert.LaunchAppOnAlert && File.Exists(alert.LaunchPath))
+			{
+				Process.Start(alert.LaunchPath);
+			}
+
+			if (alert.MessageOnAlert)
+			{
+				MessageBox.Show(owner, message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
+		}
+
+		/// <summary>
+		/// Shows the flag icon and colours the name. Flags 1 to 8 map to imageList indexes 7 to 14,
+		/// as in CounterControl.
+		/// </summary>
+		internal static void ShowFlag(int flagIcon, PictureBox flagIndicatorIcon, TextBox name, ImageList imageList)
+		{
+			if (flagIcon != 0)
+			{
+				flagIndicatorIcon.Visible = true;
+				flagIndicatorIcon.Image = imageList.Images[flagIcon + 6];
+
+				switch (flagIcon)
+				{
+					case 1:
+						flagIndicatorIcon.AccessibleName = "Red Flag";
+						name.BackColor = Color.Red;
+						break;
+
+					case 2:
+						flagIndicatorIcon.AccessibleName = "Yellow Flag";
+						name.BackColor = Color.Yellow;
+						break;
+
+					case 3:
+						flagIndicatorIcon.AccessibleName = "Green Flag";
+						name.BackColor = Color.LightGreen;
+						break;
+
+					case 4:
+						flagIndicatorIcon.AccessibleName = "Blue Flag";
+						name.BackColor = Color.CornflowerBlue;
+						break;
+
+					case 5:
+						flagIndicatorIcon.AccessibleName = "Light Blue Flag";
+						name.BackColor = Color.LightSkyBlue;
+						break;
+
+					case 6:
+						flagIndicatorIcon.AccessibleName = "Purple Flag";
+						name.BackColor = Color.MediumPurple;
+						break;
+
+					case 7:
+						flagIndicatorIcon.AccessibleName = "Silver Flag";
+						name.BackColor = Color.Silver;
+						break;
+
+					case 8:
+						flagIndicatorIcon.AccessibleName = "Orange Flag";
+						name.BackColor = Color.Orange;
+						break;
+				}
+			}
+			else
+			{
+				flagIndicatorIcon.Visible = false;
+				flagIndicatorIcon.AccessibleName = string.Empty;
+				name.BackColor = SystemColors.Window;
+			}
+		}
+
+		/// <summary>
+		/// Image 1 is the "note present" icon and image 0 the "no note" icon. The tooltip shows the
+		/// note on one line, cut after 50 characters.
+		/// </summary>
+		internal static void ShowNote(string note, Button noteButton, ToolTip toolTip)
+		{
+			noteButton.ImageIndex = note.Length > 0 ? 1 : 0;
+
+			string noteTooltip = note.Replace("\r\n", " ").Trim();
+			toolTip.SetToolTip(noteButton, noteTooltip.Length > MAX_CHARACTERS_IN_NOTE_TOOLTIP ? noteTooltip.Substring(0, MAX_CHARACTERS_IN_NOTE_TOOLTIP) + "..." : noteTooltip);
+		}
+
+		/// <summary>
+		/// Outside Pro the tooltip is left as it was. A time equal to DateTime.MinValue has never
+		/// happened and is left out.
+		/// </summary>
+		internal static void SetTooltip(bool pro, ToolTip toolTip, Control timeDisplay, string name, DateTime lastStarted, DateTime lastStopped, DateTime lastReset)
+		{
+			if (pro)
+			{
+				toolTip.ToolTipTitle = (name.Length > 0) ? name : "<No Name>";
+				string text = AddTime(string.Empty, "Last Started @ ", lastStarted);
+				text = AddTime(text, "Last Stopped @ ", lastStopped);
+				toolTip.SetToolTip(timeDisplay, AddTime(text, "Last Reset @ ", lastReset));
+			}
+		}
+
+		private static string AddTime(string text, string label, DateTime time)
+		{
+			if (time == DateTime.MinValue)
+			{
+				return text;
+			}
+
+			return text + (text.Length > 0 ? Environment.NewLine : string.Empty) + label + time.ToShortDateString() + " " + time.ToLongTimeString();
+		}
+
+		/// <summary>
+		/// Gives the flag items their images and fills the hot key menu with None and F1 to F12.
+		/// Each hot key item's Tag is the key name MainForm compares with e.KeyCode.ToString().
+		/// </summary>
+		internal static void SetUpMenus(ImageList imageList, ToolStripMenuItem flagMenu, ToolStripMenuItem hotKeyMenu, EventHandler hotKeyClick)
+		{
+			// Item 0 is None; items 1 to 8 are the flags in FlagIcon order.
+			for (int flag = 1; flag <= 8; flag++)
+			{
+				flagMenu.DropDownItems[flag].Image = imageList.Images[flag + 6];
+			}
+
+			hotKeyMenu.DropDownItems.Add(new ToolStripMenuItem("&None", null, hotKeyClick) { Tag = string.Empty });
+
+			for (int key = 1; key <= 12; key++)
+			{
+				hotKeyMenu.DropDownItems.Add(new ToolStripMenuItem("F" + key, null, hotKeyClick) { Tag = "F" + key });
+			}
+		}
+
+		/// <summary>
+		/// Run as the context menu opens: ticks the row's hot key and lists the other tabs under
+		/// "Move To", which shows only when there are at least two tabs. ParentForm must be a
+		/// MainForm.
+		/// </summary>
+		internal static void UpdateMenus(UserControl item, string category, string hotKey, ToolStripMenuItem moveMenu, ToolStripMenuItem hotKeyMenu, EventHandler moveClick)
+		{
+			foreach (ToolStripMenuItem hotKeyItem in hotKeyMenu.DropDownItems)
+			{
+				hotKeyItem.Checked = hotKeyItem.Tag.Equals(hotKey);
+			}
+
+			string[] tabNames = ((MainForm)item.ParentForm).ServiceGetTabList();
+			moveMenu.DropDownItems.Clear();
+
+			foreach (string s in tabNames)
+			{
+				if (!s.Equals(category))
+				{
+					// The item text is the tab name passed to the move method, so it stays as given.
+					moveMenu.DropDownItems.Add(s, null, moveClick);
+				}
+			}
+
+			moveMenu.Visible = tabNames.Length > 1;
+		}
+
+		/// <summary>
+		/// Only one note window per row at a time: returns the open one, or a new one placed by the
+		/// note button as CounterControl places its own. ParentForm must not be null.
+		/// </summary>
+		internal static TimerNote ShowNoteForm(TimerNote noteDialog, string note, UserControl item, Button noteButton, int noteHeight, int noteWidth)
+		{
+			if (noteDialog == null || noteDialog.IsDisposed)
+			{
+				noteDialog = new TimerNote(note, item, item.ParentForm.TopMost)
+					{
+						Location = new Point((item.ParentForm.Location.X + item.Location.X + noteButton.Location.X), (item.ParentForm.Location.Y + item.Location.Y)),
+						Height = noteHeight,
+						Width = noteWidth
+					};
+
+				noteDialog.Show(item.ParentForm);
+			}
+
+			return noteDialog;
+		}
+
+		/// <summary>
+		/// Edits an alert with CountdownAlertDialog, whose time starts at ticks. Returns null when
+		/// cancelled. The dialog has no StopOnAlert, so the old alert's is kept, and so is its GUID.
+		/// </summary>
+		internal static TimerAlert EditAlert(UserControl item, Guid itemGUID, bool pro, TimerAlert alert, long ticks, string title)
+		{
+			using (CountdownAlertDialog dialog = new CountdownAlertDialog(pro, itemGUID))
+			{
+				TimeSpan time = new TimeSpan(ticks);
+				dialog.Text = title;
+				dialog.TopMost = item.ParentForm.TopMost;
+				dialog.Hours = (short)time.TotalHours;
+				dialog.Minutes = (short)time.Minutes;
+				dialog.Seconds = (short)time.Seconds;
+
+				if (alert != null)
+				{
+					dialog.MessageOnAlert = alert.MessageOnAlert;
+					dialog.BeepOnAlert = alert.BeepOnAlert;
+					dialog.LaunchAppOnAlert = alert.LaunchAppOnAlert;
+					dialog.LaunchPath = alert.LaunchPath;
+					dialog.PlaySoundOnAlert = alert.PlaySoundOnAlert;
+					dialog.SoundPath = alert.SoundPath;
+					dialog.Restart = alert.Restart;
+					dialog.Reset = alert.Reset;
+					dialog.StartStopOtherTimerCountdown = alert.StartStopOtherTimerCountdown;
+					dialog.StartStopOtherTimerCountdownGUID = alert.StartStopOtherTimerCountdownGUID;
+					dialog.IncrementCounter = alert.IncrementCounter;
+					dialog.IncrementCounterGUID = alert.IncrementCounterGUID;
+					dialog.DecrementCounter = alert.DecrementCounter;
+					dialog.DecrementCounterGUID = alert.DecrementCounterGUID;
+				}
+
+				// The dialog's Load handler reads its lists from its owner, the MainForm.
+				dialog.ShowDialog(item.ParentForm);
+
+				if (dialog.Cancelled)
+				{
+					return null;
+				}
+
+				return new TimerAlert(alert == null ? Guid.NewGuid() : alert.TimerAlertGUID, dialog.Hours, dialog.Minutes, dialog.Seconds,
+					dialog.MessageOnAlert, dialog.BeepOnAlert, alert != null && alert.StopOnAlert, dialog.LaunchAppOnAlert, dialog.LaunchPath,
+					dialog.PlaySoundOnAlert, dialog.SoundPath, dialog.Restart, dialog.Reset, dialog.StartStopOtherTimerCountdown,
+					dialog.StartStopOtherTimerCountdownGUID, dialog.IncrementCounter, dialog.IncrementCounterGUID, dialog.DecrementCounter,
+					dialog.DecrementCounterGUID);
+			}
+		}
+	}
+}
