@@ -1,9 +1,8 @@
-// TEMPORARY stand-ins so that MainForm compiles; replaced by the real dialogs (branches items, dialogs).
+// TEMPORARY stand-ins so that MainForm compiles; replaced by the real dialogs (branch dialogs).
 using System.Windows.Forms;
 
 namespace WatchMe
 {
-    public class TimerNote : Form { public TimerNote(string note, Control noteOwner, bool topMost) { } }
     public class Options : Form { }
     public class CopyToClipboardDialog : Form { public CopyToClipboardDialog(string configFileDirectory) { } }
     public class AddNewTabDialog : Form { public string TabName { get; set; } public bool Cancelled { get { return true; } } }
