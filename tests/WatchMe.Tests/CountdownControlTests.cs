@@ -1,0 +1,48 @@
+using System;
+using Xunit;
+
+namespace WatchMe.Tests
+{
+    public class CountdownControlTests
+    {
+        private static readonly long Length = TimeSpan.FromHours(1).Ticks;
+
+        private static CountdownControl NewCountdown(long ticksLeft, TimerAlert alert)
+        {
+            return new CountdownControl(Guid.NewGuid(), "Countdown", 2, ticksLeft, Length, string.Empty, alert, "General", false, false,
+                string.Empty, 400, 400, 0, 0m, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, false);
+        }
+
+        // At zero it stops there, or restarts (the length, running) or resets (the length, stopped).
+        [Theory]
+        [InlineData(false, false, false, 0)]
+        [InlineData(true, false, true, 3600)]
+        [InlineData(false, true, false, 3600)]
+        public void FiresOnceAtZero(bool restart, bool reset, bool running, int secondsLeft)
+        {
+            CountdownControl countdown = NewCountdown(TimeSpan.FromMilliseconds(50).Ticks, TimerControlTests.Alert(0, false, restart, reset));
+            int fired = 0;
+            countdown.AlertFired += (o, e) => fired++;
+
+            countdown.Start();
+            System.Threading.Thread.Sleep(100);
+            TimerControlTests.Tick(countdown);
+            TimerControlTests.Tick(countdown);
+
+            Assert.Equal(1, fired);
+            Assert.Equal(running, countdown.IsRunning);
+            Assert.Equal(secondsLeft, Math.Round(new TimeSpan(countdown.CurrentTicks).TotalSeconds));
+        }
+
+        [Fact]
+        public void ResetRestoresTheLength()
+        {
+            CountdownControl countdown = NewCountdown(TimeSpan.FromMinutes(5).Ticks, null);
+
+            countdown.Reset();
+
+            Assert.Equal(Length, countdown.CurrentTicks);
+            Assert.Equal("01:00:00", countdown.DisplayedTime);
+        }
+    }
+}
