@@ -176,6 +176,39 @@ namespace WatchMe
 		}
 
 		/// <summary>
+		/// Up and Down on a row's name move the row through its own button handlers, and are marked
+		/// handled so the text box does not also act on them. Ctrl+A selects the whole name.
+		/// </summary>
+		internal static void NameKeyDown(KeyEventArgs e, TextBox name, EventHandler upClick, EventHandler downClick)
+		{
+			switch (e.KeyCode)
+			{
+				case Keys.Up:
+
+					upClick(name, null);
+					e.Handled = true;
+
+					break;
+
+				case Keys.Down:
+
+					downClick(name, null);
+					e.Handled = true;
+
+					break;
+
+				case Keys.A:
+
+					if (e.Control)
+					{
+						name.SelectAll();
+					}
+
+					break;
+			}
+		}
+
+		/// <summary>
 		/// Gives the flag items their images and fills the hot key menu with None and F1 to F12.
 		/// Each hot key item's Tag is the key name MainForm compares with e.KeyCode.ToString().
 		/// </summary>

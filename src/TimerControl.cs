@@ -543,32 +543,7 @@ namespace WatchMe
 
 		private void name_KeyDown(object sender, KeyEventArgs e)
 		{
-			switch (e.KeyCode)
-			{
-				case Keys.Up:
-
-					upButton_Click(this, null);
-					// Marked handled so the text box does not also act on the arrow key.
-					e.Handled = true;
-
-					break;
-
-				case Keys.Down:
-
-					downButton_Click(this, null);
-					e.Handled = true;
-
-					break;
-
-				case Keys.A:
-
-					if (e.Control)
-					{
-						name.SelectAll();
-					}
-
-					break;
-			}
+			ItemControls.NameKeyDown(e, name, new EventHandler(this.upButton_Click), new EventHandler(this.downButton_Click));
 		}
 
 		private void name_TextChanged(object sender, EventArgs e)
