@@ -344,9 +344,7 @@ namespace WatchMe
 			// Names the control by its GUID, as CounterControl does, so each row has a distinct name.
 			this.Name = countdownGUID.ToString();
 
-			// A countdown saved with nothing left, like the one in a new config file, comes back
-			// ready to run its full length.
-			this.ticksLeft = currentTicks > 0 ? currentTicks : defaultTicks;
+			this.ticksLeft = currentTicks;
 			this.defaultTicks = defaultTicks;
 			this.countdownAlert = countdownAlert;
 			this.timeFormat = timeFormat;

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Media;
@@ -67,7 +66,7 @@ namespace WatchMe
 
 			if (alert.LaunchAppOnAlert && File.Exists(alert.LaunchPath))
 			{
-				Process.Start(alert.LaunchPath);
+				Program.Open(alert.LaunchPath);
 			}
 
 			if (alert.MessageOnAlert)

@@ -538,7 +538,7 @@ namespace WatchMe
 
             timer6 = configData.Timers.NewTimersRow();
             timer6.TimerGUID = Guid.NewGuid();
-            timer6.CurrentTicks = 0;
+            timer6.CurrentTicks = (new TimeSpan(1, 0, 0)).Ticks;
             timer6.Name = "Countdown";
             timer6.Note = string.Empty;
             timer6.Category = DEFAULT_TABNAME;

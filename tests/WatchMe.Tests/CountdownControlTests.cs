@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace WatchMe.Tests
@@ -43,6 +44,33 @@ namespace WatchMe.Tests
 
             Assert.Equal(Length, countdown.CurrentTicks);
             Assert.Equal("01:00:00", countdown.DisplayedTime);
+        }
+        // The linked actions are Pro features: without Pro the counter and the timer are left alone.
+        [Theory]
+        [InlineData(true, 43)]
+        [InlineData(false, 42)]
+        public void TheAlertIncrementsALinkedCounterAndStartsALinkedTimerWithPro(bool pro, long count)
+        {
+            MainForm form = MainFormHost.Start(MainFormHost.NewConfigDirectory());
+            form.Pro = pro;
+            CounterControl counter = MainFormHost.Items<CounterControl>(form, "General").Single();
+            TimerControl timer = MainFormHost.Items<TimerControl>(form, "General").First();
+            TimerAlert alert = TimerControlTests.Alert(0, false, false, false);
+            alert.IncrementCounter = true;
+            alert.IncrementCounterGUID = counter.CounterGUID;
+            alert.StartStopOtherTimerCountdown = true;
+            alert.StartStopOtherTimerCountdownGUID = timer.TimerGUID;
+            CountdownControl countdown = MainFormHost.Call<CountdownControl>(form, "AddExistingCountdown", Guid.NewGuid().ToString(), "Linked",
+                TimeSpan.FromMilliseconds(50).Ticks, Length, string.Empty, false, alert, "General", false, false, string.Empty, false, false,
+                400, 400, 0, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue);
+
+            countdown.Start();
+            System.Threading.Thread.Sleep(100);
+            TimerControlTests.Tick(countdown);
+
+            Assert.Equal(count, counter.CurrentCount);
+            Assert.Equal(pro, timer.IsRunning);
+            MainFormHost.Quit(form);
         }
     }
 }

@@ -4,7 +4,8 @@ using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
-// The tests drive forms and share the registry and the clipboard, so they run one at a time.
+// The tests drive forms and share the registry and the clipboard, and Windows Forms under Mono
+// is not thread-safe, so they run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace WatchMe.Tests

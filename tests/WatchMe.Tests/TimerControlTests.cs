@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Xunit;
@@ -91,6 +92,22 @@ namespace WatchMe.Tests
             Assert.Equal(1, fired);
             Assert.Equal(running, timer.IsRunning);
             Assert.InRange(timer.CurrentTicks, TimeSpan.FromMilliseconds(atLeastMilliseconds).Ticks, TimeSpan.FromMilliseconds(atLeastMilliseconds + 500).Ticks);
+        }
+        [Fact]
+        public void ARunningTimersTicksSurviveSaveAndRestart()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            MainForm form = MainFormHost.Start(directory);
+            TimerControl timer = MainFormHost.Items<TimerControl>(form, "General").First();
+            MainFormHost.Call<object>(form, "StartTimer", timer, false);
+            Thread.Sleep(300);
+            MainFormHost.Quit(form);
+
+            form = MainFormHost.Start(directory);
+            timer = MainFormHost.Items<TimerControl>(form, "General").First();
+            Assert.False(timer.IsRunning);
+            Assert.InRange(timer.CurrentTicks, TimeSpan.FromMilliseconds(300).Ticks, TimeSpan.FromSeconds(5).Ticks);
+            MainFormHost.Quit(form);
         }
     }
 }
