@@ -59,10 +59,12 @@ namespace WatchMe
 
 
         /// <summary>
-        /// One pass over the format, so a name holding "{tab}" is not replaced a second time.
+        /// One pass over the format, so a name holding "{tab}" is not replaced a second time. The
+        /// time is shown as the owner shows its timers.
         /// </summary>
         private void format_TextChanged(object sender, EventArgs e)
         {
+            MainForm owner = (MainForm)Owner;
             List<string> lines = new List<string>();
 
             foreach (ConfigurationData.TimersRow timer in this.configData.Timers)
@@ -75,7 +77,7 @@ namespace WatchMe
                         {
                             case "name": return timer.Name;
                             case "tab": return timer.Category;
-                            case "time": return FormatTime(timer.CurrentTicks);
+                            case "time": return ItemControls.FormatTicks(timer.CurrentTicks, owner.OptionTimerTimeFormat, owner.OptionCostPerHour);
                             default: return timer.Note;
                         }
                     }));
@@ -83,16 +85,6 @@ namespace WatchMe
             }
 
             this.result.Text = string.Join(Environment.NewLine, lines);
-        }
-
-
-        /// <summary>
-        /// HH:MM:SS, days folded into hours as the totals show them.
-        /// </summary>
-        private string FormatTime(long ticks)
-        {
-            TimeSpan time = new TimeSpan(ticks);
-            return string.Format("{0:#00}:{1:00}:{2:00}", time.Hours + (time.Days * 24), time.Minutes, time.Seconds);
         }
 
 

@@ -36,15 +36,16 @@ namespace WatchMe.Tests
             string timers = WriteConfigWithTwoTimers();
             MainForm form = MainFormHost.Start(MainFormHost.NewConfigDirectory());
             form.Pro = true;
+            form.OptionTimerTimeFormat = (int)ElapsedTimeFormat.Minutes;
             CopyToClipboardDialog dialog = Open(form, timers);
             TextBox format = (TextBox)dialog.Controls["format"];
             TextBox result = (TextBox)dialog.Controls["result"];
 
             Assert.Equal("{name} ({tab}): {time}", format.Text);
-            Assert.Equal("Report (Work): 01:02:03" + Environment.NewLine + "Garden {tab} (Home): 26:00:05", result.Text);
+            Assert.Equal("Report (Work): 62" + Environment.NewLine + "Garden {tab} (Home): 1560", result.Text);
 
             format.Text = "{tab}/{name} {time} [{note}]";
-            string expected = "Work/Report 01:02:03 [for Ann]" + Environment.NewLine + "Home/Garden {tab} 26:00:05 []";
+            string expected = "Work/Report 62 [for Ann]" + Environment.NewLine + "Home/Garden {tab} 1560 []";
             Assert.Equal(expected, result.Text);
             ((Button)dialog.Controls["copyButton"]).PerformClick();
 
