@@ -71,21 +71,22 @@ namespace WatchMe.Tests
     }
 
     /// <summary>
-    /// Answers the message boxes that a job shows, as the user would, and keeps their texts.
+    /// Answers the message boxes (or other modal forms, by type name) that a job shows, as the
+    /// user would, and keeps their titles and texts.
     /// </summary>
     internal sealed class MessageBoxAnswer : IDisposable
     {
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         public readonly List<string> Texts = new List<string>();
 
-        public MessageBoxAnswer(DialogResult answer)
+        public MessageBoxAnswer(DialogResult answer, string formTypeName = "MessageBoxForm")
         {
             timer.Interval = 50;
             timer.Tick += delegate
             {
                 foreach (Form open in new List<Form>(EnumerateForms()))
                 {
-                    if (open.GetType().Name == "MessageBoxForm")
+                    if (open.GetType().Name == formTypeName)
                     {
                         Texts.Add(open.Text + ": " + MessageText(open));
                         open.DialogResult = answer;
@@ -107,7 +108,7 @@ namespace WatchMe.Tests
         private static string MessageText(Form box)
         {
             System.Reflection.FieldInfo field = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            return field == null ? string.Empty : (string)field.GetValue(box);
+            return field == null ? box.Controls.Find("text", true)[0].Text : (string)field.GetValue(box);
         }
 
         public void Dispose()

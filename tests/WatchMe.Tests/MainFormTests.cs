@@ -193,5 +193,41 @@ namespace WatchMe.Tests
             Assert.Equal(string.Empty, form.RegKey);
             MainFormHost.Quit(form);
         }
+        [Theory]
+        [InlineData("viewTimerDataXMLToolStripMenuItem_Click", "Timer Data (XML): ", "<Name>Timer 1</Name>")]
+        [InlineData("viewTabControlsToolStripMenuItem_Click", "Tab Controls: ", "[7] CounterControl \"Counter\" - Row 6")]
+        [InlineData("viewTrackerDataToolStripMenuItem_Click", "Tracker Data (XML): ", "<ActionType>8</ActionType>")]
+        public void TheDebugViewsShowTheirData(string handler, string title, string content)
+        {
+            MainForm form = MainFormHost.Start(MainFormHost.NewConfigDirectory());
+            using (MessageBoxAnswer viewer = new MessageBoxAnswer(DialogResult.OK, "StringViewer"))
+            {
+                MainFormHost.Call<object>(form, handler, null, EventArgs.Empty);
+                Assert.StartsWith(title, viewer.Texts.Single());
+                Assert.Contains(content, viewer.Texts.Single());
+            }
+            MainFormHost.Quit(form);
+        }
+
+        [Fact]
+        public void ATabDraggedToANewPlaceKeepsItAfterARestart()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            MainForm form = MainFormHost.Start(directory);
+            MainFormHost.Call<TabPage>(form, "AddNewTab", "Work");
+            TabControl tabs = (TabControl)form.Controls["tabControl"];
+            System.Drawing.Rectangle work = tabs.GetTabRect(1);
+            System.Drawing.Rectangle general = tabs.GetTabRect(0);
+
+            // Pressed on "Work" and moved onto "General"
+            MainFormHost.Call<object>(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, work.X + 2, work.Y + 2, 0));
+            MainFormHost.Call<object>(tabs, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, general.X + 2, general.Y + 2, 0));
+            MainFormHost.Call<object>(tabs, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, general.X + 2, general.Y + 2, 0));
+            MainFormHost.Quit(form);
+
+            form = MainFormHost.Start(directory);
+            Assert.Equal(new[] { "Work", "General" }, form.ServiceGetTabList());
+            MainFormHost.Quit(form);
+        }
     }
 }
