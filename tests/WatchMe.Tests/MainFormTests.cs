@@ -79,11 +79,17 @@ namespace WatchMe.Tests
             TabPage work = MainFormHost.Call<TabPage>(form, "AddNewTab", "Work");
             Assert.Null(MainFormHost.Call<TabPage>(form, "AddNewTab", "Work"));
             form.AddNewTimerToTab("Work");
+            Assert.Single(MainFormHost.Items<TotalTimeControl>(form, "Work"));
 
             MainFormHost.Call<object>(form, "RenameTab", MainFormHost.Call<TabPage>(form, "GetTab", "General"), "Home");
             Assert.All(MainFormHost.Items<TimerControl>(form, "Home"), t => Assert.Equal("Home", t.Category));
 
             MainFormHost.Call<object>(form, "DeleteTab", work);
+            using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.OK))
+            {
+                MainFormHost.Call<object>(form, "deleteActiveTabToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Contains("only one remaining", answer.Texts.Single());
+            }
             MainFormHost.Quit(form);
 
             form = MainFormHost.Start(directory);
