@@ -41,5 +41,44 @@ namespace WatchMe.Tests
             }
             MainFormHost.Quit(form);
         }
+
+        [Fact]
+        public void TimersAreExportedToCsvAndXml()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            MainForm form = MainFormHost.Start(directory);
+            var timers = MainFormHost.Items<TimerControl>(form, "General");
+            timers.Skip(1).ToList().ForEach(t => MainFormHost.Call<object>(form, "RemoveTimer", t, false, false));
+            timers[0].TimerName = "Say \"hi\"";
+            timers[0].TimerNote = "a, b";
+            string csv = Path.Combine(directory, "timers.csv"), xml = Path.Combine(directory, "timers.xml");
+
+            MainFormHost.Call<object>(form, "ExportTimersToCSV", csv);
+            MainFormHost.Call<object>(form, "ExportTimersToXML", xml);
+
+            // CSV doubles the quotes in the name; XML keeps the name as it is.
+            string nl = Environment.NewLine;
+            Assert.Equal("Name,Category,Time,Note" + nl + "\"Say \"\"hi\"\"\",\"General\",\"00:00:00\",\"a, b\"" + nl, File.ReadAllText(csv));
+            Assert.Equal("<?xml version=\"1.0\" standalone=\"yes\"?>" + nl + "<Timers>" + nl + "  <Timer>" + nl + "    <Name>Say \"hi\"</Name>" + nl
+                + "    <Category>General</Category>" + nl + "    <Time>00:00:00</Time>" + nl + "    <Note>a, b</Note>" + nl + "  </Timer>" + nl + "</Timers>", File.ReadAllText(xml));
+            MainFormHost.Quit(form);
+        }
+
+        [Fact]
+        public void WithNoTimersTheCsvExportWarnsAndWritesNoFile()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            MainForm form = MainFormHost.Start(directory);
+            MainFormHost.Items<TimerControl>(form, "General").ForEach(t => MainFormHost.Call<object>(form, "RemoveTimer", t, false, false));
+            string csv = Path.Combine(directory, "timers.csv");
+
+            using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.OK))
+            {
+                MainFormHost.Call<object>(form, "ExportTimersToCSV", csv);
+                Assert.Contains("There are no timers to export", answer.Texts.Single());
+            }
+            Assert.False(File.Exists(csv));
+            MainFormHost.Quit(form);
+        }
     }
 }
