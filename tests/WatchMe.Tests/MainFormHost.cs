@@ -50,6 +50,11 @@ namespace WatchMe.Tests
             return (T)target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(target, args);
         }
 
+        public static System.Reflection.FieldInfo Field(object target, string field)
+        {
+            return target.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        }
+
         /// <summary>
         /// The items of type T on the tab, in the order of their rows.
         /// </summary>

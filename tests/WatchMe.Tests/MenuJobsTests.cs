@@ -80,5 +80,26 @@ namespace WatchMe.Tests
             Assert.False(File.Exists(csv));
             MainFormHost.Quit(form);
         }
+
+        [Fact]
+        public void TheInactivityWarningComesAfterTheSetMinutesWithoutActivityAndNotBefore()
+        {
+            MainForm form = MainFormHost.Start(MainFormHost.NewConfigDirectory());
+            UsageTracking tracker = (UsageTracking)MainFormHost.Field(form, "tracker").GetValue(form);
+            var stopped = tracker.TimerActions.AddTimerActionsRow(Guid.NewGuid().ToString(), DateTime.Now.AddMinutes(-29), (short)TimerControl.TimerAction.Stopped, 0);
+            // Setting the options runs the check too, so the activity is recorded first.
+            form.OptionWarnIfNotActive = true;
+            form.OptionInactivityMinutes = 30;
+
+            MainFormHost.Call<object>(form, "CalculateInactivity");
+            Assert.Empty(Application.OpenForms.OfType<NotificationBox>());
+
+            stopped.ActionDateTime = DateTime.Now.AddMinutes(-31);
+            MainFormHost.Call<object>(form, "CalculateInactivity");
+            NotificationBox warning = Application.OpenForms.OfType<NotificationBox>().Single();
+            Assert.Contains("no timer activity in the last 30 minutes", warning.NotificationText);
+            warning.Close();
+            MainFormHost.Quit(form);
+        }
     }
 }
