@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace WatchMe.Tests
@@ -99,6 +100,73 @@ namespace WatchMe.Tests
             NotificationBox warning = Application.OpenForms.OfType<NotificationBox>().Single();
             Assert.Contains("no timer activity in the last 30 minutes", warning.NotificationText);
             warning.Close();
+            MainFormHost.Quit(form);
+        }
+
+        [Theory]
+        [InlineData(true, 1)]
+        [InlineData(false, 0)]
+        public void TheTimerLeftOnWarningComesOncePerPeriodAndOnlyWithPro(bool pro, int warnings)
+        {
+            MainForm form = MainFormHost.Start(MainFormHost.NewConfigDirectory());
+            form.Pro = pro;
+            form.OptionWarnIfTimerLeftOn = true;
+            form.OptionTimerLeftOnMinutes = 60;
+            TimerControl timer = MainFormHost.Items<TimerControl>(form, "General")[0];
+            timer.Start();
+            MainFormHost.Field(timer, "lastStarted").SetValue(timer, DateTime.Now.AddMinutes(-61));
+
+            MainFormHost.Call<object>(form, "CalculateTimerLeftOn");
+            MainFormHost.Call<object>(form, "CalculateTimerLeftOn");
+
+            // Each warning shown is recorded as a ForgotStop action.
+            UsageTracking tracker = (UsageTracking)MainFormHost.Field(form, "tracker").GetValue(form);
+            Assert.Equal(warnings, tracker.TimerActions.Select("ActionType = " + (short)TimerControl.TimerAction.ForgotStop).Length);
+            Assert.Equal(warnings, Application.OpenForms.OfType<NotificationBox>().Count());
+            Application.OpenForms.OfType<NotificationBox>().ToList().ForEach(b => b.Close());
+            MainFormHost.Quit(form);
+        }
+
+        [Theory]
+        [InlineData(true, PowerModes.Suspend, false)]
+        [InlineData(false, PowerModes.Suspend, true)]
+        [InlineData(true, PowerModes.Resume, true)]
+        public void APowerSuspendStopsRunningTimersAndCountdownsOnlyWithTheOptionOn(bool option, PowerModes mode, bool running)
+        {
+            MainForm form = MainFormHost.Start(MainFormHost.NewConfigDirectory());
+            form.OptionStopTimersWhenSuspended = option;
+            TimerControl timer = MainFormHost.Items<TimerControl>(form, "General")[0];
+            CountdownControl countdown = MainFormHost.Items<CountdownControl>(form, "General").Single();
+            timer.Start();
+            countdown.Start();
+
+            MainFormHost.Call<object>(form, "OnPowerModeChanged", null, new PowerModeChangedEventArgs(mode));
+
+            Assert.Equal(running, timer.IsRunning);
+            Assert.Equal(running, countdown.IsRunning);
+            MainFormHost.Quit(form);
+        }
+
+        [Theory]
+        [InlineData(DialogResult.No, "a note", 1)]
+        [InlineData(DialogResult.Yes, "", 0)]
+        public void ClearingAllNotesAndFlagsAsksFirstWhenThePromptsAreOn(DialogResult answer, string note, int flag)
+        {
+            MainForm form = MainFormHost.Start(MainFormHost.NewConfigDirectory());
+            form.OptionPromptBeforeClearNotes = true;
+            form.OptionPromptBeforeClearFlags = true;
+            TimerControl timer = MainFormHost.Items<TimerControl>(form, "General")[0];
+            timer.TimerNote = "a note";
+            timer.FlagIcon = 1;
+
+            using (MessageBoxAnswer prompts = new MessageBoxAnswer(answer))
+            {
+                MainFormHost.Call<object>(form, "clearAllNotesMenuItem_Click", null, EventArgs.Empty);
+                MainFormHost.Call<object>(form, "clearAllFlagsMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(2, prompts.Texts.Count);
+            }
+            Assert.Equal(note, timer.TimerNote);
+            Assert.Equal(flag, timer.FlagIcon);
             MainFormHost.Quit(form);
         }
     }
