@@ -547,8 +547,10 @@ namespace WatchMe
 			}
 			else
 			{
+				// Stopped before the reset, so the length is kept whole and not less the time since.
 				if (countdownAlert != null && countdownAlert.Reset)
 				{
+					Stop();
 					Reset();
 				}
 

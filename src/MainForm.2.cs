@@ -582,11 +582,10 @@ namespace WatchMe
         {
             ConfigurationData.TimersRow newRow;
 
-            // The periodic save and backup timers are paused while the tables are cleared and
-            // refilled, so neither fires against a half-built data set. They restart only after
-            // the file is written.
+            // The periodic save timer is paused while the tables are cleared and refilled, so it
+            // does not fire against a half-built data set. It restarts only after the file is
+            // written. The backup timer runs on, or a save every minute would keep it from firing.
             saveTimer.Stop();
-            backupTimer.Stop();
 
             // Items, alerts and categories are cleared and rebuilt from scratch on every save, so
             // any row not backed by a control on a tab is dropped.
@@ -795,9 +794,8 @@ namespace WatchMe
             // Closing flushes the writer; the file is complete only after this call.
             testxml.Close();
 
-            // Saving and backup resume only after a write that did not throw.
+            // Saving resumes only after a write that did not throw.
             saveTimer.Start();
-            backupTimer.Start();
         }
         #endregion
 

@@ -14,11 +14,10 @@ namespace WatchMe.Tests
                 string.Empty, 400, 400, 0, 0m, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, false);
         }
 
-        // At zero it stops there, or restarts (the length, running) or resets (the length, stopped).
+        // At zero it stops there, or restarts (the length, running).
         [Theory]
         [InlineData(false, false, false, 0)]
         [InlineData(true, false, true, 3600)]
-        [InlineData(false, true, false, 3600)]
         public void FiresOnceAtZero(bool restart, bool reset, bool running, int secondsLeft)
         {
             CountdownControl countdown = NewCountdown(TimeSpan.FromMilliseconds(50).Ticks, TimerControlTests.Alert(0, false, restart, reset));
@@ -33,6 +32,28 @@ namespace WatchMe.Tests
             Assert.Equal(1, fired);
             Assert.Equal(running, countdown.IsRunning);
             Assert.Equal(secondsLeft, Math.Round(new TimeSpan(countdown.CurrentTicks).TotalSeconds));
+        }
+
+        // With reset it stops at exactly its length, and that is what is saved.
+        [Fact]
+        public void AResetAlertStopsAtTheWholeLengthAndSavesIt()
+        {
+            MainForm form = MainFormHost.Start(MainFormHost.NewConfigDirectory());
+            form.Pro = true;
+            CountdownControl countdown = MainFormHost.Call<CountdownControl>(form, "AddExistingCountdown", Guid.NewGuid().ToString(), "Reset",
+                TimeSpan.FromMilliseconds(50).Ticks, Length, string.Empty, false, TimerControlTests.Alert(0, false, false, true), "General", false,
+                false, string.Empty, false, false, 400, 400, 0, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue);
+
+            countdown.Start();
+            System.Threading.Thread.Sleep(100);
+            TimerControlTests.Tick(countdown);
+            System.Threading.Thread.Sleep(50);
+
+            Assert.False(countdown.IsRunning);
+            Assert.Equal(Length, countdown.CurrentTicks);
+            ConfigurationData configData = (ConfigurationData)MainFormHost.Field(form, "configData").GetValue(form);
+            Assert.Equal(Length, configData.Timers.Cast<ConfigurationData.TimersRow>().Single(row => row.Name == "Reset").CurrentTicks);
+            MainFormHost.Quit(form);
         }
 
         [Fact]

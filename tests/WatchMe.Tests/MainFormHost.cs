@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 // The tests drive forms and share the registry and the clipboard, and Windows Forms under Mono
@@ -15,6 +16,35 @@ namespace WatchMe.Tests
     /// </summary>
     internal static class MainFormHost
     {
+        private const string RegistryKeyName = "Software\\Aldalin\\WatchMe";
+
+        /// <summary>
+        /// Start points ConfigFileDirectory at a test folder through the registry; the user's own
+        /// value (null when there was none) is read first and put back when the run ends: xunit
+        /// unloads the tests' domain then, or the process exits where they run without one.
+        /// </summary>
+        private static readonly object usersConfigFileDirectory = Registry.CurrentUser.CreateSubKey(RegistryKeyName).GetValue("ConfigFileDirectory");
+
+        static MainFormHost()
+        {
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => RestoreConfigFileDirectory();
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => RestoreConfigFileDirectory();
+        }
+
+        private static void RestoreConfigFileDirectory()
+        {
+            RegistryKey key = Registry.CurrentUser.CreateSubKey(RegistryKeyName);
+            if (usersConfigFileDirectory == null)
+            {
+                key.DeleteValue("ConfigFileDirectory", false);
+            }
+            else
+            {
+                key.SetValue("ConfigFileDirectory", usersConfigFileDirectory);
+            }
+            key.Flush();
+        }
+
         public static string NewConfigDirectory()
         {
             string directory = Path.Combine(Path.GetTempPath(), "watchme-tests", Guid.NewGuid().ToString("N"));

@@ -148,6 +148,29 @@ namespace WatchMe.Tests
             Assert.Contains(backups, b => File.ReadAllText(b).Contains("<ConfigurationData"));
             MainFormHost.Quit(form);
         }
+        // The save timer, ticking more often here, must not keep the backup timer from firing.
+        [Fact]
+        public void TheBackupTimerWritesABackupOnceTheIntervalHasPassedWhileTheSaveTimerRuns()
+        {
+            string directory = MainFormHost.NewConfigDirectory();
+            MainForm form = MainFormHost.Start(directory);
+            form.OptionBackupUnit = (int)BackUpUnit.Minute;
+            form.OptionBackupFrequency = 1;
+            form.OptionLastBackup = DateTime.Now.AddMinutes(-2);
+            ((System.Windows.Forms.Timer)MainFormHost.Field(form, "saveTimer").GetValue(form)).Interval = 50;
+            ((System.Windows.Forms.Timer)MainFormHost.Field(form, "backupTimer").GetValue(form)).Interval = 300;
+
+            DateTime until = DateTime.Now.AddSeconds(2);
+            while (DateTime.Now < until && Directory.GetFiles(directory, "*.bak").Length == 0)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+
+            Assert.Single(Directory.GetFiles(directory, "*.bak"));
+            MainFormHost.Quit(form);
+        }
+
         [Fact]
         public void DataFilesMoveToAnotherFolderAndNewOnesAreCreatedInAnEmptyOne()
         {
