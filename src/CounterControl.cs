@@ -25,8 +25,6 @@ namespace WatchMe
 		public delegate void DownClickedHandler(object o, EventArgs e);
 		public event DownClickedHandler DownClicked;
 
-		private const int MAX_CHARACTERS_IN_NOTE_TOOLTIP = 50;
-
 		private bool pro = false;
 
 		private long cumulativeCount = 0;
@@ -146,27 +144,10 @@ namespace WatchMe
 			}
 			set
 			{
-				// The value must not be null, because Length is read right after it is stored.
+				// The value must not be null, because ShowNote reads its length.
 				counterNote = value;
 
-				if (counterNote.Length > 0)
-				{
-					// Image 1 is the "note present" icon and image 0 the "no note" icon, as keyed
-					// in imageList.
-					noteButton.ImageIndex = 1;
-
-					// Newlines become spaces and the ends are trimmed so the tooltip shows one
-					// line. Past 50 characters it is cut and "..." is added, so a 60-character
-					// note shows its first 50 characters and then "...".
-					string noteTooltip = counterNote.Replace("\r\n", " ").Trim();
-
-					toolTip.SetToolTip(noteButton, noteTooltip.Length > MAX_CHARACTERS_IN_NOTE_TOOLTIP ? noteTooltip.Substring(0, MAX_CHARACTERS_IN_NOTE_TOOLTIP) + "..." : noteTooltip);
-				}
-				else
-				{
-					noteButton.ImageIndex = 0;
-					toolTip.SetToolTip(noteButton, string.Empty);
-				}
+				ItemControls.ShowNote(counterNote, noteButton, toolTip);
 			}
 		}
 
@@ -289,80 +270,7 @@ namespace WatchMe
 			set
 			{
 				flagIcon = value;
-				if (flagIcon != 0)
-				{
-					flagIndicatorIcon.Visible = true;
-
-					// Flags 1 to 8 map to imageList indexes 7 to 14 (flag + 6). This must match
-					// SetUpMenus and the key order in imageList. A nonzero value outside 1 to 8
-					// leaves the icon visible with its previous image and name colour.
-					switch (value)
-					{
-						case 1:
-							flagIndicatorIcon.Image = imageList.Images[7];
-							flagIndicatorIcon.AccessibleName = "Red Flag";
-							name.BackColor = Color.Red;
-
-							break;
-
-						case 2:
-							flagIndicatorIcon.Image = imageList.Images[8];
-							flagIndicatorIcon.AccessibleName = "Yellow Flag";
-							name.BackColor = Color.Yellow;
-
-							break;
-
-						case 3:
-							flagIndicatorIcon.Image = imageList.Images[9];
-							flagIndicatorIcon.AccessibleName = "Green Flag";
-							name.BackColor = Color.LightGreen;
-
-							break;
-
-						case 4:
-							flagIndicatorIcon.Image = imageList.Images[10];
-							flagIndicatorIcon.AccessibleName = "Blue Flag";
-							name.BackColor = Color.CornflowerBlue;
-
-							break;
-
-						case 5:
-							flagIndicatorIcon.Image = imageList.Images[11];
-							flagIndicatorIcon.AccessibleName = "Light Blue Flag";
-							name.BackColor = Color.LightSkyBlue;
-
-							break;
-
-						case 6:
-							flagIndicatorIcon.Image = imageList.Images[12];
-							flagIndicatorIcon.AccessibleName = "Purple Flag";
-							name.BackColor = Color.MediumPurple;
-
-							break;
-
-						case 7:
-							flagIndicatorIcon.Image = imageList.Images[13];
-							flagIndicatorIcon.AccessibleName = "Silver Flag";
-							name.BackColor = Color.Silver;
-
-							break;
-
-                            case 8:
-                            flagIndicatorIcon.Image = imageList.Images[14];
-                            flagIndicatorIcon.AccessibleName = "Orange Flag";
-                            name.BackColor = Color.Orange;
-
-                            break;
-                            
-					}
-				}
-				else
-				{
-					flagIndicatorIcon.Visible = false;
-					flagIndicatorIcon.AccessibleName = string.Empty;
-					// Restores the default text box background when the flag is cleared.
-					name.BackColor = SystemColors.Window;
-				}
+				ItemControls.ShowFlag(flagIcon, flagIndicatorIcon, name, imageList);
 			}
 		}
 
@@ -629,21 +537,7 @@ namespace WatchMe
 
 		private void ShowNoteForm()
 		{
-			// Only one note window per counter at a time; a new one is made only after the old one
-			// is disposed. ParentForm must not be null.
-			if (noteDialog == null || noteDialog.IsDisposed)
-			{
-				// The window's X is form X + row X + note button X, and its Y is form Y + row Y. A
-				// form at (100,50) with a row at (0,30) puts it at (545,80).
-				noteDialog = new TimerNote(CounterNote, this, this.ParentForm.TopMost)
-					{
-						Location = new Point((this.ParentForm.Location.X + this.Location.X + noteButton.Location.X), (this.ParentForm.Location.Y + this.Location.Y)),
-						Height = NoteHeight,
-						Width = NoteWidth
-					};
-
-				noteDialog.Show(this.ParentForm);
-			}
+			noteDialog = ItemControls.ShowNoteForm(noteDialog, CounterNote, this, noteButton, NoteHeight, NoteWidth);
 		}
 
 		private void SetTooltip()

@@ -7,7 +7,8 @@ using System.Windows.Forms;
 namespace WatchMe
 {
 	/// <summary>
-	/// What the timer and countdown rows do alike, kept once for both.
+	/// What the timer and countdown rows do alike, kept once for both; the flag, the note's
+	/// tooltip and the note window are the counter row's too.
 	/// </summary>
 	internal static class ItemControls
 	{
@@ -76,56 +77,73 @@ namespace WatchMe
 		}
 
 		/// <summary>
-		/// Shows the flag icon and colours the name. Flags 1 to 8 map to imageList indexes 7 to 14,
-		/// as in CounterControl.
+		/// Shows the flag icon and colours the name.
 		/// </summary>
 		internal static void ShowFlag(int flagIcon, PictureBox flagIndicatorIcon, TextBox name, ImageList imageList)
 		{
 			if (flagIcon != 0)
 			{
 				flagIndicatorIcon.Visible = true;
-				flagIndicatorIcon.Image = imageList.Images[flagIcon + 6];
 
+				// Flags 1 to 8 map to imageList indexes 7 to 14 (flag + 6). This must match
+				// SetUpMenus and the key order in imageList. A nonzero value outside 1 to 8
+				// leaves the icon visible with its previous image and name colour.
 				switch (flagIcon)
 				{
 					case 1:
+						flagIndicatorIcon.Image = imageList.Images[7];
 						flagIndicatorIcon.AccessibleName = "Red Flag";
 						name.BackColor = Color.Red;
+
 						break;
 
 					case 2:
+						flagIndicatorIcon.Image = imageList.Images[8];
 						flagIndicatorIcon.AccessibleName = "Yellow Flag";
 						name.BackColor = Color.Yellow;
+
 						break;
 
 					case 3:
+						flagIndicatorIcon.Image = imageList.Images[9];
 						flagIndicatorIcon.AccessibleName = "Green Flag";
 						name.BackColor = Color.LightGreen;
+
 						break;
 
 					case 4:
+						flagIndicatorIcon.Image = imageList.Images[10];
 						flagIndicatorIcon.AccessibleName = "Blue Flag";
 						name.BackColor = Color.CornflowerBlue;
+
 						break;
 
 					case 5:
+						flagIndicatorIcon.Image = imageList.Images[11];
 						flagIndicatorIcon.AccessibleName = "Light Blue Flag";
 						name.BackColor = Color.LightSkyBlue;
+
 						break;
 
 					case 6:
+						flagIndicatorIcon.Image = imageList.Images[12];
 						flagIndicatorIcon.AccessibleName = "Purple Flag";
 						name.BackColor = Color.MediumPurple;
+
 						break;
 
 					case 7:
+						flagIndicatorIcon.Image = imageList.Images[13];
 						flagIndicatorIcon.AccessibleName = "Silver Flag";
 						name.BackColor = Color.Silver;
+
 						break;
 
 					case 8:
+						flagIndicatorIcon.Image = imageList.Images[14];
 						flagIndicatorIcon.AccessibleName = "Orange Flag";
 						name.BackColor = Color.Orange;
+
 						break;
 				}
 			}
@@ -133,20 +151,34 @@ namespace WatchMe
 			{
 				flagIndicatorIcon.Visible = false;
 				flagIndicatorIcon.AccessibleName = string.Empty;
+				// Restores the default text box background when the flag is cleared.
 				name.BackColor = SystemColors.Window;
 			}
 		}
 
 		/// <summary>
-		/// Image 1 is the "note present" icon and image 0 the "no note" icon. The tooltip shows the
-		/// note on one line, cut after 50 characters.
+		/// Shows whether there is a note, and the note as the button's tooltip.
 		/// </summary>
 		internal static void ShowNote(string note, Button noteButton, ToolTip toolTip)
 		{
-			noteButton.ImageIndex = note.Length > 0 ? 1 : 0;
+			if (note.Length > 0)
+			{
+				// Image 1 is the "note present" icon and image 0 the "no note" icon, as keyed
+				// in imageList.
+				noteButton.ImageIndex = 1;
 
-			string noteTooltip = note.Replace("\r\n", " ").Trim();
-			toolTip.SetToolTip(noteButton, noteTooltip.Length > MAX_CHARACTERS_IN_NOTE_TOOLTIP ? noteTooltip.Substring(0, MAX_CHARACTERS_IN_NOTE_TOOLTIP) + "..." : noteTooltip);
+				// Newlines become spaces and the ends are trimmed so the tooltip shows one
+				// line. Past 50 characters it is cut and "..." is added, so a 60-character
+				// note shows its first 50 characters and then "...".
+				string noteTooltip = note.Replace("\r\n", " ").Trim();
+
+				toolTip.SetToolTip(noteButton, noteTooltip.Length > MAX_CHARACTERS_IN_NOTE_TOOLTIP ? noteTooltip.Substring(0, MAX_CHARACTERS_IN_NOTE_TOOLTIP) + "..." : noteTooltip);
+			}
+			else
+			{
+				noteButton.ImageIndex = 0;
+				toolTip.SetToolTip(noteButton, string.Empty);
+			}
 		}
 
 		/// <summary>
@@ -255,13 +287,16 @@ namespace WatchMe
 		}
 
 		/// <summary>
-		/// Only one note window per row at a time: returns the open one, or a new one placed by the
-		/// note button as CounterControl places its own. ParentForm must not be null.
+		/// Returns the open note window, or a new one placed by the note button.
 		/// </summary>
 		internal static TimerNote ShowNoteForm(TimerNote noteDialog, string note, UserControl item, Button noteButton, int noteHeight, int noteWidth)
 		{
+			// Only one note window per row at a time; a new one is made only after the old one
+			// is disposed. ParentForm must not be null.
 			if (noteDialog == null || noteDialog.IsDisposed)
 			{
+				// The window's X is form X + row X + note button X, and its Y is form Y + row Y. A
+				// form at (100,50) with a row at (0,30) puts it at (545,80).
 				noteDialog = new TimerNote(note, item, item.ParentForm.TopMost)
 					{
 						Location = new Point((item.ParentForm.Location.X + item.Location.X + noteButton.Location.X), (item.ParentForm.Location.Y + item.Location.Y)),
