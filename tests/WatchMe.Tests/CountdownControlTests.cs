@@ -47,7 +47,6 @@ namespace WatchMe.Tests
             countdown.Start();
             System.Threading.Thread.Sleep(100);
             TimerControlTests.Tick(countdown);
-            System.Threading.Thread.Sleep(50);
 
             Assert.False(countdown.IsRunning);
             Assert.Equal(Length, countdown.CurrentTicks);
