@@ -645,7 +645,11 @@ namespace WatchMe
 
 		private void copyNameToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Clipboard.SetText(name.Text);
+			// A blank name leaves the clipboard as it was, as it takes no empty text.
+			if (name.Text.Length > 0)
+			{
+				Clipboard.SetText(name.Text);
+			}
 		}
 
 		private void editNoteToolStripMenuItem_Click(object sender, EventArgs e)
@@ -660,12 +664,19 @@ namespace WatchMe
 
 		private void copyNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Clipboard.SetText(CountdownNote);
+			// The clipboard takes no empty text: with no note it is left as it was.
+			if (CountdownNote.Length > 0)
+			{
+				Clipboard.SetText(CountdownNote);
+			}
 		}
 
 		private void cutNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Clipboard.SetText(CountdownNote);
+			if (CountdownNote.Length > 0)
+			{
+				Clipboard.SetText(CountdownNote);
+			}
 			CountdownNote = string.Empty;
 		}
 

@@ -504,7 +504,11 @@ namespace WatchMe
 
 		private void CopyName()
 		{
-			Clipboard.SetText(name.Text);
+			// A blank name leaves the clipboard as it was, as it takes no empty text.
+			if (name.Text.Length > 0)
+			{
+				Clipboard.SetText(name.Text);
+			}
 		}
 
 		private void DisplayCount()
@@ -637,12 +641,19 @@ namespace WatchMe
 
 		private void copyToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Clipboard.SetText(CounterNote);
+			// The clipboard takes no empty text: with no note it is left as it was.
+			if (CounterNote.Length > 0)
+			{
+				Clipboard.SetText(CounterNote);
+			}
 		}
 
 		private void cutNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Clipboard.SetText(CounterNote);
+			if (CounterNote.Length > 0)
+			{
+				Clipboard.SetText(CounterNote);
+			}
 			CounterNote = string.Empty;
 		}
 

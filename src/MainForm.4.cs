@@ -725,20 +725,24 @@ namespace WatchMe
                     MessageBox.Show("The configuration files could not be moved." + Environment.NewLine + Environment.NewLine + e.Message, "Move Configuration Files Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     WriteToLogFile("MoveConfigFiles failed: Tried to move files to \"" + newDirectory + "\". Error Message = " + e.Message);
 
-                    // Cleanup by deleting all new files
-                    if (File.Exists(Path.Combine(newDirectory, ConfigFileName)))
+                    // Cleanup by deleting all new files, unless the old config file is already
+                    // deleted: the new folder then holds the only copy.
+                    if (File.Exists(Path.Combine(oldDirectory, ConfigFileName)))
                     {
-                        File.Delete(Path.Combine(newDirectory, ConfigFileName));
-                    }
+                        if (File.Exists(Path.Combine(newDirectory, ConfigFileName)))
+                        {
+                            File.Delete(Path.Combine(newDirectory, ConfigFileName));
+                        }
 
-                    foreach (string fileName in Directory.GetFiles(newDirectory, BackupFileQueryString))
-                    {
-                        File.Delete(fileName);
-                    }
+                        foreach (string fileName in Directory.GetFiles(newDirectory, BackupFileQueryString))
+                        {
+                            File.Delete(fileName);
+                        }
 
-                    if (File.Exists(Path.Combine(newDirectory, LogFileName)))
-                    {
-                        File.Delete(Path.Combine(newDirectory, LogFileName));
+                        if (File.Exists(Path.Combine(newDirectory, LogFileName)))
+                        {
+                            File.Delete(Path.Combine(newDirectory, LogFileName));
+                        }
                     }
                 }
                 finally {

@@ -654,7 +654,11 @@ namespace WatchMe
 
 		private void copyNameToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Clipboard.SetText(name.Text);
+			// A blank name leaves the clipboard as it was, as it takes no empty text.
+			if (name.Text.Length > 0)
+			{
+				Clipboard.SetText(name.Text);
+			}
 		}
 
 		private void editNoteToolStripMenuItem_Click(object sender, EventArgs e)
@@ -669,12 +673,19 @@ namespace WatchMe
 
 		private void copyNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Clipboard.SetText(TimerNote);
+			// The clipboard takes no empty text: with no note it is left as it was.
+			if (TimerNote.Length > 0)
+			{
+				Clipboard.SetText(TimerNote);
+			}
 		}
 
 		private void cutNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Clipboard.SetText(TimerNote);
+			if (TimerNote.Length > 0)
+			{
+				Clipboard.SetText(TimerNote);
+			}
 			TimerNote = string.Empty;
 		}
 

@@ -191,6 +191,25 @@ namespace WatchMe.Tests
             }
             Assert.Equal(fresh, form.ConfigFileDirectory);
             Assert.Single(MainFormHost.Items<CounterControl>(form, "General"));
+
+            // A backup that cannot be deleted (immutable, as even root cannot delete it) makes the
+            // move fail after the old config file is gone: the copy in the new folder stays.
+            string locked = MainFormHost.NewConfigDirectory();
+            string backup = Path.Combine(fresh, "WatchMeConfig.xml.01-Jan-2020-000000.bak");
+            File.WriteAllText(backup, string.Empty);
+            System.Diagnostics.Process.Start("chattr", "+i " + backup).WaitForExit();
+            try
+            {
+                using (new MessageBoxAnswer(DialogResult.OK))
+                {
+                    Assert.False(form.MoveConfigFiles(locked));
+                }
+            }
+            finally
+            {
+                System.Diagnostics.Process.Start("chattr", "-i " + backup).WaitForExit();
+            }
+            Assert.True(File.Exists(Path.Combine(locked, "WatchMeConfig.xml")));
             MainFormHost.Quit(form);
         }
 

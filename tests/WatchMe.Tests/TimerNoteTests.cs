@@ -8,12 +8,13 @@ namespace WatchMe.Tests
     public class TimerNoteTests
     {
         // The note window opens at the row's note size, as the rows open it, and writes edits and
-        // resizes back to each of the three row types through its own properties.
+        // resizes back to each of the three row types through its own properties. Cut Note moves
+        // the note to the clipboard; with no note left, a second cut leaves the clipboard alone.
         [Theory]
         [InlineData("TimerNote")]
         [InlineData("CountdownNote")]
         [InlineData("CounterNote")]
-        public void EditingAndResizingChangeTheRow(string noteProperty)
+        public void EditingResizingAndCuttingTheNoteChangeTheRow(string noteProperty)
         {
             DateTime never = DateTime.MinValue;
             Control row = noteProperty == "TimerNote"
@@ -35,6 +36,11 @@ namespace WatchMe.Tests
                 Assert.Equal(321, get("NoteWidth"));
                 Assert.Equal(234, get("NoteHeight"));
             }
+
+            MainFormHost.Call<object>(row, "cutNoteToolStripMenuItem_Click", null, EventArgs.Empty);
+            MainFormHost.Call<object>(row, "cutNoteToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(string.Empty, get(noteProperty));
+            Assert.Equal("new", Clipboard.GetText());
         }
     }
 }
