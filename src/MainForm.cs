@@ -314,8 +314,9 @@ namespace WatchMe
         }
 
         /// <summary>
-        /// Runs on the service thread. Open throws if the address cannot be bound, and nothing here
-        /// catches that.
+        /// Runs on the service thread. Where the address cannot be bound (the port is taken, or the
+        /// user may not reserve it), the failure is logged and the program runs on without the
+        /// service.
         /// </summary>
         private void StartUpService()
         {
@@ -342,7 +343,18 @@ namespace WatchMe
             metadataBehavior.HttpGetEnabled = true;
             selfHost.Description.Behaviors.Add(metadataBehavior);
 
-            selfHost.Open();
+            try
+            {
+                selfHost.Open();
+            }
+            catch (Exception e)
+            {
+                WriteToServiceLog("Service could not be started: " + e.Message);
+                // Closing the form then finds no host to close.
+                selfHost.Abort();
+                selfHost = null;
+                return;
+            }
             WriteToServiceLog("Service started {Current State = " + selfHost.State.ToString() + " | Open Timeout (secs) = " + selfHost.OpenTimeout.TotalSeconds.ToString() + " | Close Timeout (secs) = " + selfHost.CloseTimeout.TotalSeconds.ToString() + "}");
         }
 

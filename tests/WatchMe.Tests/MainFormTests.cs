@@ -99,7 +99,7 @@ namespace WatchMe.Tests
         }
 
         [Fact]
-        public void CountersAreAddedMovedAndKeptAcrossARestart()
+        public void ItemsAreAddedMovedAndKeptAcrossARestart()
         {
             string directory = MainFormHost.NewConfigDirectory();
             MainForm form = MainFormHost.Start(directory);
@@ -116,6 +116,13 @@ namespace WatchMe.Tests
             MainFormHost.Call<TabPage>(form, "AddNewTab", "Work");
             form.MoveCounterToTab(MainFormHost.Items<CounterControl>(form, "General").First(), "Work");
             MainFormHost.Call<object>(form, "controlUp_Click", laps, EventArgs.Empty);
+
+            // A running timer moved to another tab stops, and the rows it leaves close up.
+            TimerControl timer = MainFormHost.Items<TimerControl>(form, "General").First();
+            timer.Start();
+            form.MoveTimerToTab(timer, "Work");
+            Assert.False(timer.IsRunning);
+            Assert.Equal(6, MainFormHost.Items<Control>(form, "General").Count);
             MainFormHost.Quit(form);
 
             form = MainFormHost.Start(directory);
@@ -123,7 +130,7 @@ namespace WatchMe.Tests
             Assert.Equal("Laps", restored.CounterName);
             Assert.Equal(1, restored.CurrentCount);
             Assert.Equal(3, restored.FlagIcon);
-            Assert.Equal(5, MainFormHost.Items<Control>(form, "General").IndexOf(restored));
+            Assert.Equal(4, MainFormHost.Items<Control>(form, "General").IndexOf(restored));
             Assert.Equal(42, MainFormHost.Items<CounterControl>(form, "Work").Single().CurrentCount);
             MainFormHost.Quit(form);
         }

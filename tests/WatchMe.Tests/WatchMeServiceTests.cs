@@ -62,5 +62,25 @@ namespace WatchMe.Tests
                 MainFormHost.Quit(form);
             }
         }
+
+        // The service's port is taken: the service thread logs it and ends, and the program runs
+        // on without the service.
+        [Fact]
+        public void AServiceThatCannotOpenItsAddressLeavesTheProgramRunning()
+        {
+            MainForm form = MainFormHost.Start(MainFormHost.NewConfigDirectory());
+            TcpListener port = new TcpListener(IPAddress.Loopback, 8000);
+            port.Start();
+            try
+            {
+                MainFormHost.Call<object>(form, "StartUpService");
+                Assert.Null(MainFormHost.Field(form, "selfHost").GetValue(form));
+            }
+            finally
+            {
+                port.Stop();
+                MainFormHost.Quit(form);
+            }
+        }
     }
 }
