@@ -399,6 +399,15 @@ namespace WatchMe
 
                 return;
             }
+            else if ((this.IncrementCounter && IncrementCounterGUID == Guid.Empty) || (this.DecrementCounter && DecrementCounterGUID == Guid.Empty))
+            {
+                MessageBox.Show("You must pick a Counter when choosing to Increment or Decrement a Counter.",
+                    "No Counter Selected",
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Warning);
+
+                return;
+            }
             else
             {
 

@@ -488,8 +488,8 @@ namespace WatchMe
 							taRow.DecrementCounterGUID);
 					}
 
-					// The template's GUID is reused, so loading the same template twice gives
-					// items with the same GUID in two tabs.
+					// LoadTemplateFile gave the template's rows new GUIDs (CleanUpTemplateData),
+					// so loading the same template twice gives items with GUIDs of their own.
 					AddExistingCountdown(tr.TimerGUID.ToString(),
 									tr.Name,
 									tr.CurrentTicks,
@@ -655,7 +655,12 @@ namespace WatchMe
 		/// <returns>Array of tab names</returns>
 		public string[] ServiceGetTabList()
 		{
-			// This reads TabPages without marshalling, unlike ServiceGetAllTimers.
+			// Marshalled to the UI thread, as ServiceGetAllTimers is.
+			if(this.tabControl.InvokeRequired)
+			{
+				return ((string[]) this.tabControl.Invoke(new Func<string[]>(this.ServiceGetTabList)));
+			}
+
 			string[] tabList = new string[this.tabControl.TabPages.Count];
 			int i=0;
 			foreach(TabPage tp in this.tabControl.TabPages)

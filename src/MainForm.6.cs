@@ -391,6 +391,7 @@ namespace WatchMe {
                     if (key != null) {
                         key.SetValue("x", Location.X.ToString());
                         key.SetValue("y", Location.Y.ToString());
+                        key.Close();
                     }
                 }
                 else {
@@ -1235,7 +1236,9 @@ namespace WatchMe {
         private void deleteWatchMeRegistryEntriesToolStripMenuItem_Click(object sender, EventArgs e) {
             // The key tree is only deleted if it exists. DeleteSubKeyTree throws when the key is
             // missing.
-            if (Registry.CurrentUser.OpenSubKey(RegistryKeyName) != null) {
+            RegistryKey key = Registry.CurrentUser.OpenSubKey(RegistryKeyName);
+            if (key != null) {
+                key.Close();
                 Registry.CurrentUser.DeleteSubKeyTree(RegistryKeyName);
             }
         }

@@ -33,6 +33,7 @@ namespace WatchMe
                     if (rk != null)
                     {
                         string tmpConfigDir = rk.GetValue("ConfigFileDirectory", String.Empty).ToString();
+                        rk.Close();
                         // A stale registry path pointing at a deleted directory is ignored here,
                         // so the call falls through to the application data default instead of
                         // returning a missing folder.
@@ -62,6 +63,7 @@ namespace WatchMe
                 // same value rather than failing.
                 rk = Registry.CurrentUser.CreateSubKey(RegistryKeyName);
                 rk.SetValue("ConfigFileDirectory", value);
+                rk.Close();
             }
         }
 

@@ -43,7 +43,7 @@ namespace WatchMe
             // returns false, the link and message are skipped, so the shown path stays as it was.
             if ( folderBrowserDialog.ShowDialog() == DialogResult.OK && ( (MainForm) Owner ).MoveConfigFiles( folderBrowserDialog.SelectedPath ) )
             {
-                configFileLink.Text = ( (MainForm) Owner).ConfigFilePath;
+                configFileLink.Text = ( (MainForm) Owner).ConfigFileDirectory;
                 MessageBox.Show( this, "The configuration files have been sucessfully moved to \"" + ( (MainForm) Owner).ConfigFilePath + "\".", "Files Moved",
                                  MessageBoxButtons.OK, MessageBoxIcon.Asterisk );
             }
@@ -57,7 +57,7 @@ namespace WatchMe
             // the displayed path unchanged.
             if ( folderBrowserDialog.ShowDialog() == DialogResult.OK && ( (MainForm) Owner ).RepointAtExistingConfigFiles( folderBrowserDialog.SelectedPath ) )
             {
-                configFileLink.Text = ( (MainForm) Owner ).ConfigFilePath;
+                configFileLink.Text = ( (MainForm) Owner ).ConfigFileDirectory;
                 MessageBox.Show( this, "The application is now using the configuration files located in \"" + ( (MainForm) Owner ).ConfigFilePath + "\".",
                                  "New Files Being Used", MessageBoxButtons.OK, MessageBoxIcon.Asterisk );
             }
