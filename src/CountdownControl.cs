@@ -645,11 +645,7 @@ namespace WatchMe
 
 		private void copyNameToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// A blank name leaves the clipboard as it was, as it takes no empty text.
-			if (name.Text.Length > 0)
-			{
-				Clipboard.SetText(name.Text);
-			}
+			ItemControls.CopyToClipboard(name.Text);
 		}
 
 		private void editNoteToolStripMenuItem_Click(object sender, EventArgs e)
@@ -664,19 +660,12 @@ namespace WatchMe
 
 		private void copyNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// The clipboard takes no empty text: with no note it is left as it was.
-			if (CountdownNote.Length > 0)
-			{
-				Clipboard.SetText(CountdownNote);
-			}
+			ItemControls.CopyToClipboard(CountdownNote);
 		}
 
 		private void cutNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (CountdownNote.Length > 0)
-			{
-				Clipboard.SetText(CountdownNote);
-			}
+			ItemControls.CopyToClipboard(CountdownNote);
 			CountdownNote = string.Empty;
 		}
 

@@ -504,11 +504,7 @@ namespace WatchMe
 
 		private void CopyName()
 		{
-			// A blank name leaves the clipboard as it was, as it takes no empty text.
-			if (name.Text.Length > 0)
-			{
-				Clipboard.SetText(name.Text);
-			}
+			ItemControls.CopyToClipboard(name.Text);
 		}
 
 		private void DisplayCount()
@@ -641,19 +637,12 @@ namespace WatchMe
 
 		private void copyToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// The clipboard takes no empty text: with no note it is left as it was.
-			if (CounterNote.Length > 0)
-			{
-				Clipboard.SetText(CounterNote);
-			}
+			ItemControls.CopyToClipboard(CounterNote);
 		}
 
 		private void cutNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (CounterNote.Length > 0)
-			{
-				Clipboard.SetText(CounterNote);
-			}
+			ItemControls.CopyToClipboard(CounterNote);
 			CounterNote = string.Empty;
 		}
 

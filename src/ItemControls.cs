@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace WatchMe
 {
 	/// <summary>
-	/// What the timer and countdown rows do alike, kept once for both; the flag, the note's
+	/// What the timer and countdown rows do alike, kept once for both; the flag, copying, the note's
 	/// tooltip and the note window are the counter row's too.
 	/// </summary>
 	internal static class ItemControls
@@ -153,6 +153,18 @@ namespace WatchMe
 				flagIndicatorIcon.AccessibleName = string.Empty;
 				// Restores the default text box background when the flag is cleared.
 				name.BackColor = SystemColors.Window;
+			}
+		}
+
+		/// <summary>
+		/// Copies a row's note or name. The clipboard takes no empty text, so an empty note or a
+		/// blank name leaves it as it was.
+		/// </summary>
+		internal static void CopyToClipboard(string text)
+		{
+			if (text.Length > 0)
+			{
+				Clipboard.SetText(text);
 			}
 		}
 

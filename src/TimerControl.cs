@@ -654,11 +654,7 @@ namespace WatchMe
 
 		private void copyNameToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// A blank name leaves the clipboard as it was, as it takes no empty text.
-			if (name.Text.Length > 0)
-			{
-				Clipboard.SetText(name.Text);
-			}
+			ItemControls.CopyToClipboard(name.Text);
 		}
 
 		private void editNoteToolStripMenuItem_Click(object sender, EventArgs e)
@@ -673,19 +669,12 @@ namespace WatchMe
 
 		private void copyNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// The clipboard takes no empty text: with no note it is left as it was.
-			if (TimerNote.Length > 0)
-			{
-				Clipboard.SetText(TimerNote);
-			}
+			ItemControls.CopyToClipboard(TimerNote);
 		}
 
 		private void cutNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (TimerNote.Length > 0)
-			{
-				Clipboard.SetText(TimerNote);
-			}
+			ItemControls.CopyToClipboard(TimerNote);
 			TimerNote = string.Empty;
 		}
 
