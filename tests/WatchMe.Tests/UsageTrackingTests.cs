@@ -5,7 +5,7 @@ namespace WatchMe.Tests
 {
     public class UsageTrackingTests
     {
-        // The filters of CurrentFocusSwitches and IsInactive (MainForm.4.cs), built the same way:
+        // The filters of CurrentFocusSwitches and IsInactive (MainForm.TrackingFilesAndUpdates.cs), built the same way:
         // the window start in the "o" format inside #...#; Stopped 2, Reset 3, ForgotActivity 5.
         [Theory]
         [InlineData(60, " AND ActionType = 2", 1)]
