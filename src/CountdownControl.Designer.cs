@@ -19,7 +19,7 @@ namespace WatchMe
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CountdownControl));
 			this.reset = new System.Windows.Forms.Button();
 			this.name = new System.Windows.Forms.TextBox();
-			this.timerContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.countdownContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.copyTimeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.copyNameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
@@ -57,7 +57,7 @@ namespace WatchMe
 			this.noteButton = new System.Windows.Forms.Button();
 			this.startButton = new System.Windows.Forms.Button();
 			this.stopButton = new System.Windows.Forms.Button();
-			this.timerContextMenu.SuspendLayout();
+			this.countdownContextMenu.SuspendLayout();
 			this.noteContextMenuStrip.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.flagIndicatorIcon)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.alertIcon)).BeginInit();
@@ -79,7 +79,7 @@ namespace WatchMe
 			// name
 			// 
 			this.name.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.name.ContextMenuStrip = this.timerContextMenu;
+			this.name.ContextMenuStrip = this.countdownContextMenu;
 			this.name.Location = new System.Drawing.Point(3, 2);
 			this.name.Name = "name";
 			this.name.Size = new System.Drawing.Size(176, 20);
@@ -87,10 +87,10 @@ namespace WatchMe
 			this.name.TextChanged += new System.EventHandler(this.name_TextChanged);
 			this.name.KeyDown += new System.Windows.Forms.KeyEventHandler(this.name_KeyDown);
 			// 
-			// timerContextMenu
+			// countdownContextMenu
 			// 
-			this.timerContextMenu.ImageScalingSize = new System.Drawing.Size(20, 20);
-			this.timerContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.countdownContextMenu.ImageScalingSize = new System.Drawing.Size(20, 20);
+			this.countdownContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.copyTimeToolStripMenuItem,
 			this.copyNameToolStripMenuItem,
 			this.toolStripSeparator5,
@@ -101,9 +101,9 @@ namespace WatchMe
 			this.toolStripSeparator2,
 			this.moveCountdownToolStripMenuItem,
 			this.flagToolStripMenuItem});
-			this.timerContextMenu.Name = "timerContextMenu";
-			this.timerContextMenu.Size = new System.Drawing.Size(181, 192);
-			this.timerContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.timerContextMenu_Opening);
+			this.countdownContextMenu.Name = "countdownContextMenu";
+			this.countdownContextMenu.Size = new System.Drawing.Size(181, 192);
+			this.countdownContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.countdownContextMenu_Opening);
 			// 
 			// copyTimeToolStripMenuItem
 			// 
@@ -245,7 +245,7 @@ namespace WatchMe
 			// 
 			this.timeDisplay.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.timeDisplay.BackColor = System.Drawing.Color.Black;
-			this.timeDisplay.ContextMenuStrip = this.timerContextMenu;
+			this.timeDisplay.ContextMenuStrip = this.countdownContextMenu;
 			this.timeDisplay.Font = new System.Drawing.Font("Courier New", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.timeDisplay.ForeColor = System.Drawing.Color.Lime;
 			this.timeDisplay.Location = new System.Drawing.Point(279, 2);
@@ -394,7 +394,7 @@ namespace WatchMe
 			// flagIndicatorIcon
 			// 
 			this.flagIndicatorIcon.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Right)));
-			this.flagIndicatorIcon.ContextMenuStrip = this.timerContextMenu;
+			this.flagIndicatorIcon.ContextMenuStrip = this.countdownContextMenu;
 			this.flagIndicatorIcon.Location = new System.Drawing.Point(282, 3);
 			this.flagIndicatorIcon.Margin = new System.Windows.Forms.Padding(0);
 			this.flagIndicatorIcon.Name = "flagIndicatorIcon";
@@ -406,7 +406,7 @@ namespace WatchMe
 			// alertIcon
 			// 
 			this.alertIcon.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Right)));
-			this.alertIcon.ContextMenuStrip = this.timerContextMenu;
+			this.alertIcon.ContextMenuStrip = this.countdownContextMenu;
 			this.alertIcon.Image = ((System.Drawing.Image)(resources.GetObject("alertIcon.Image")));
 			this.alertIcon.Location = new System.Drawing.Point(300, 3);
 			this.alertIcon.Margin = new System.Windows.Forms.Padding(0);
@@ -477,7 +477,7 @@ namespace WatchMe
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ContextMenuStrip = this.timerContextMenu;
+			this.ContextMenuStrip = this.countdownContextMenu;
 			this.Controls.Add(this.stopButton);
 			this.Controls.Add(this.startButton);
 			this.Controls.Add(this.flagIndicatorIcon);
@@ -492,7 +492,7 @@ namespace WatchMe
 			this.Margin = new System.Windows.Forms.Padding(0);
 			this.Name = "CountdownControl";
 			this.Size = new System.Drawing.Size(527, 24);
-			this.timerContextMenu.ResumeLayout(false);
+			this.countdownContextMenu.ResumeLayout(false);
 			this.noteContextMenuStrip.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.flagIndicatorIcon)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.alertIcon)).EndInit();
@@ -502,7 +502,7 @@ namespace WatchMe
 
 		private System.Windows.Forms.Button reset;
 		private System.Windows.Forms.TextBox name;
-		private System.Windows.Forms.ContextMenuStrip timerContextMenu;
+		private System.Windows.Forms.ContextMenuStrip countdownContextMenu;
 		private System.Windows.Forms.ToolStripMenuItem copyTimeToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem copyNameToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;

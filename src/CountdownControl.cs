@@ -602,7 +602,7 @@ namespace WatchMe
 			ItemControls.SetTooltip(pro, toolTip, timeDisplay, CountdownName, lastStarted, lastStopped, lastReset);
 		}
 
-		private void timerContextMenu_Opening(object sender, CancelEventArgs e)
+		private void countdownContextMenu_Opening(object sender, CancelEventArgs e)
 		{
 			ItemControls.UpdateMenus(this, Category, HotKey, moveCountdownToolStripMenuItem, hotKeyToolStripMenuItem, new EventHandler(this.tabNameToolStripMenuItem_Click));
 		}

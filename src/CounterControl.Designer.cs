@@ -19,7 +19,7 @@ namespace WatchMe
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CounterControl));
 			this.reset = new System.Windows.Forms.Button();
 			this.name = new System.Windows.Forms.TextBox();
-			this.timerContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.counterContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.copyCounterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.copyNameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
@@ -60,7 +60,7 @@ namespace WatchMe
 			this.clearNoteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.cutNoteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.copyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.copyNoteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolTip = new System.Windows.Forms.ToolTip(this.components);
 			this.downButton = new System.Windows.Forms.Button();
 			this.upButton = new System.Windows.Forms.Button();
@@ -71,7 +71,7 @@ namespace WatchMe
 			this.incrementButton = new System.Windows.Forms.Button();
 			this.decrementButton = new System.Windows.Forms.Button();
 			this.orangeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.timerContextMenu.SuspendLayout();
+			this.counterContextMenu.SuspendLayout();
 			this.noteContextMenuStrip.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.flagIndicatorIcon)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.alertIcon)).BeginInit();
@@ -92,7 +92,7 @@ namespace WatchMe
 			// name
 			// 
 			this.name.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.name.ContextMenuStrip = this.timerContextMenu;
+			this.name.ContextMenuStrip = this.counterContextMenu;
 			this.name.Location = new System.Drawing.Point(3, 2);
 			this.name.Name = "name";
 			this.name.Size = new System.Drawing.Size(176, 20);
@@ -100,10 +100,10 @@ namespace WatchMe
 			this.name.TextChanged += new System.EventHandler(this.name_TextChanged);
 			this.name.KeyDown += new System.Windows.Forms.KeyEventHandler(this.name_KeyDown);
 			// 
-			// timerContextMenu
+			// counterContextMenu
 			// 
-			this.timerContextMenu.ImageScalingSize = new System.Drawing.Size(20, 20);
-			this.timerContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.counterContextMenu.ImageScalingSize = new System.Drawing.Size(20, 20);
+			this.counterContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.copyCounterToolStripMenuItem,
 			this.copyNameToolStripMenuItem,
 			this.toolStripSeparator5,
@@ -112,16 +112,16 @@ namespace WatchMe
 			this.toolStripSeparator2,
 			this.moveCounterToolStripMenuItem,
 			this.flagToolStripMenuItem});
-			this.timerContextMenu.Name = "timerContextMenu";
-			this.timerContextMenu.Size = new System.Drawing.Size(181, 170);
-			this.timerContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.timerContextMenu_Opening);
+			this.counterContextMenu.Name = "counterContextMenu";
+			this.counterContextMenu.Size = new System.Drawing.Size(181, 170);
+			this.counterContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.counterContextMenu_Opening);
 			// 
 			// copyCounterToolStripMenuItem
 			// 
 			this.copyCounterToolStripMenuItem.Name = "copyCounterToolStripMenuItem";
 			this.copyCounterToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
 			this.copyCounterToolStripMenuItem.Text = "&Copy Counter";
-			this.copyCounterToolStripMenuItem.Click += new System.EventHandler(this.copyTimeToolStripMenuItem_Click);
+			this.copyCounterToolStripMenuItem.Click += new System.EventHandler(this.copyCounterToolStripMenuItem_Click);
 			// 
 			// copyNameToolStripMenuItem
 			// 
@@ -364,7 +364,7 @@ namespace WatchMe
 			// 
 			this.countDisplay.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.countDisplay.BackColor = System.Drawing.Color.Black;
-			this.countDisplay.ContextMenuStrip = this.timerContextMenu;
+			this.countDisplay.ContextMenuStrip = this.counterContextMenu;
 			this.countDisplay.Font = new System.Drawing.Font("Courier New", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.countDisplay.ForeColor = System.Drawing.Color.Lime;
 			this.countDisplay.Location = new System.Drawing.Point(279, 2);
@@ -373,8 +373,8 @@ namespace WatchMe
 			this.countDisplay.TabIndex = 4;
 			this.countDisplay.Text = "00:00:00";
 			this.countDisplay.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.countDisplay.BackColorChanged += new System.EventHandler(this.timeDisplay_BackColorChanged);
-			this.countDisplay.Click += new System.EventHandler(this.timeDisplay_Click);
+			this.countDisplay.BackColorChanged += new System.EventHandler(this.countDisplay_BackColorChanged);
+			this.countDisplay.Click += new System.EventHandler(this.countDisplay_Click);
 			// 
 			// displayTimer
 			// 
@@ -408,7 +408,7 @@ namespace WatchMe
 			this.clearNoteToolStripMenuItem,
 			this.toolStripSeparator1,
 			this.cutNoteToolStripMenuItem,
-			this.copyToolStripMenuItem});
+			this.copyNoteToolStripMenuItem});
 			this.noteContextMenuStrip.Name = "noteContextMenuStrip";
 			this.noteContextMenuStrip.Size = new System.Drawing.Size(132, 98);
 			// 
@@ -438,12 +438,12 @@ namespace WatchMe
 			this.cutNoteToolStripMenuItem.Text = "Cut Note";
 			this.cutNoteToolStripMenuItem.Click += new System.EventHandler(this.cutNoteToolStripMenuItem_Click);
 			// 
-			// copyToolStripMenuItem
+			// copyNoteToolStripMenuItem
 			// 
-			this.copyToolStripMenuItem.Name = "copyToolStripMenuItem";
-			this.copyToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
-			this.copyToolStripMenuItem.Text = "Copy Note";
-			this.copyToolStripMenuItem.Click += new System.EventHandler(this.copyToolStripMenuItem_Click);
+			this.copyNoteToolStripMenuItem.Name = "copyNoteToolStripMenuItem";
+			this.copyNoteToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
+			this.copyNoteToolStripMenuItem.Text = "Copy Note";
+			this.copyNoteToolStripMenuItem.Click += new System.EventHandler(this.copyNoteToolStripMenuItem_Click);
 			// 
 			// toolTip
 			// 
@@ -514,7 +514,7 @@ namespace WatchMe
 			// flagIndicatorIcon
 			// 
 			this.flagIndicatorIcon.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Right)));
-			this.flagIndicatorIcon.ContextMenuStrip = this.timerContextMenu;
+			this.flagIndicatorIcon.ContextMenuStrip = this.counterContextMenu;
 			this.flagIndicatorIcon.Location = new System.Drawing.Point(282, 3);
 			this.flagIndicatorIcon.Margin = new System.Windows.Forms.Padding(0);
 			this.flagIndicatorIcon.Name = "flagIndicatorIcon";
@@ -526,7 +526,7 @@ namespace WatchMe
 			// alertIcon
 			// 
 			this.alertIcon.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Right)));
-			this.alertIcon.ContextMenuStrip = this.timerContextMenu;
+			this.alertIcon.ContextMenuStrip = this.counterContextMenu;
 			this.alertIcon.Image = ((System.Drawing.Image)(resources.GetObject("alertIcon.Image")));
 			this.alertIcon.Location = new System.Drawing.Point(282, 3);
 			this.alertIcon.Margin = new System.Windows.Forms.Padding(0);
@@ -603,7 +603,7 @@ namespace WatchMe
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ContextMenuStrip = this.timerContextMenu;
+			this.ContextMenuStrip = this.counterContextMenu;
 			this.Controls.Add(this.decrementButton);
 			this.Controls.Add(this.incrementButton);
 			this.Controls.Add(this.flagIndicatorIcon);
@@ -618,7 +618,7 @@ namespace WatchMe
 			this.Margin = new System.Windows.Forms.Padding(0);
 			this.Name = "CounterControl";
 			this.Size = new System.Drawing.Size(527, 24);
-			this.timerContextMenu.ResumeLayout(false);
+			this.counterContextMenu.ResumeLayout(false);
 			this.noteContextMenuStrip.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.flagIndicatorIcon)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.alertIcon)).EndInit();
@@ -630,13 +630,13 @@ namespace WatchMe
 		private System.Windows.Forms.TextBox name;
 		private System.Windows.Forms.Label countDisplay;
 		private System.Windows.Forms.Timer displayTimer;
-		private System.Windows.Forms.ContextMenuStrip timerContextMenu;
+		private System.Windows.Forms.ContextMenuStrip counterContextMenu;
 		private System.Windows.Forms.ImageList imageList;
 		private System.Windows.Forms.ContextMenuStrip noteContextMenuStrip;
 		private System.Windows.Forms.ToolStripMenuItem editNoteToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem clearNoteToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-		private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem copyNoteToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem cutNoteToolStripMenuItem;
 		private System.Windows.Forms.ToolTip toolTip;
 		private System.Windows.Forms.Button delete;

@@ -357,9 +357,9 @@ namespace WatchMe
 			SetTooltip();
 		}
 
-		private void timeDisplay_Click(object sender, EventArgs e)
+		private void countDisplay_Click(object sender, EventArgs e)
 		{
-			CopyTime();
+			CopyCount();
 		}
 
 		private void displayTimer_Tick(object sender, EventArgs e)
@@ -396,7 +396,7 @@ namespace WatchMe
 			ShowNoteForm();
 		}
 
-		private void timeDisplay_BackColorChanged(object sender, EventArgs e)
+		private void countDisplay_BackColorChanged(object sender, EventArgs e)
 		{
 			// Keeps the overlay icons' background matching the count label.
 			alertIcon.BackColor = this.countDisplay.BackColor;
@@ -496,7 +496,7 @@ namespace WatchMe
 			DisplayCount();
 		}
 		
-		private void CopyTime()
+		private void CopyCount()
 		{
 			// Copies the formatted label text, separators included, not the raw number.
 			Clipboard.SetText(countDisplay.Text);
@@ -581,7 +581,7 @@ namespace WatchMe
 			}
 		}
 
-		private void timerContextMenu_Opening(object sender, CancelEventArgs e)
+		private void counterContextMenu_Opening(object sender, CancelEventArgs e)
 		{
 			// ParentForm must be a MainForm, or this cast throws.
 			string[] tabNames = ((MainForm)this.ParentForm).ServiceGetTabList();
@@ -615,9 +615,9 @@ namespace WatchMe
 			((MainForm)this.ParentForm).MoveCounterToTab(this, ((ToolStripMenuItem)sender).Text);
 		}
 
-		private void copyTimeToolStripMenuItem_Click(object sender, EventArgs e)
+		private void copyCounterToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			CopyTime();
+			CopyCount();
 		}
 
 		private void copyNameToolStripMenuItem_Click(object sender, EventArgs e)
@@ -635,7 +635,7 @@ namespace WatchMe
 			CounterNote = string.Empty;
 		}
 
-		private void copyToolStripMenuItem_Click(object sender, EventArgs e)
+		private void copyNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			ItemControls.CopyToClipboard(CounterNote);
 		}

@@ -30,14 +30,14 @@ namespace WatchMe
 		/// Chains to the parameterless constructor, so InitializeComponent has built the child
 		/// controls before any property below touches them.
 		/// </summary>
-		public TotalTimeControl(int timeFormat, bool focusLightVisible, int focusSwitches, int focusMinutes, bool totalContolsVisible, decimal costPerHour) : this()
+		public TotalTimeControl(int timeFormat, bool focusLightVisible, int focusSwitches, int focusMinutes, bool totalControlsVisible, decimal costPerHour) : this()
 		{
 			// Setting TimeFormat redraws at once with zero ticks and zero cost; costPerHour is
 			// written to the field last, so no redraw follows it.
 			this.TimeFormat = timeFormat;
 			this.SetFocusGreen(focusSwitches, focusMinutes);
 			this.FocusLightVisible = focusLightVisible;
-			this.TotalControlsVisible = totalContolsVisible;
+			this.TotalControlsVisible = totalControlsVisible;
 			this.costPerHour = costPerHour;
 
 		}
@@ -261,7 +261,7 @@ namespace WatchMe
 
 		#region private UI events
 
-		private void timeDisplay_Click(object sender, System.EventArgs e)
+		private void subTotalTimeDisplay_Click(object sender, System.EventArgs e)
 		{
 			// Copies the subtotal exactly as it is displayed, in whatever format is current. The
 			// Windows Forms clipboard needs an STA thread.
@@ -315,7 +315,7 @@ namespace WatchMe
 			this.subTotalTimeDisplay.TabIndex = 5;
 			this.subTotalTimeDisplay.Text = "00:00:00";
 			this.subTotalTimeDisplay.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.subTotalTimeDisplay.Click += new System.EventHandler(this.timeDisplay_Click);
+			this.subTotalTimeDisplay.Click += new System.EventHandler(this.subTotalTimeDisplay_Click);
 			// 
 			// subTotalText
 			// 
