@@ -1040,9 +1040,9 @@ namespace WatchMe
         private void CountdownAlertDialog_Load(object sender, EventArgs e)
         {
             timerCountDownCombo.Items.Clear();
-            var timerCounters = ((MainForm)Owner).GetListOfTimersAndCountdowns();
+            var timersAndCountdowns = ((MainForm)Owner).GetListOfTimersAndCountdowns();
 
-            foreach (var timerItem in timerCounters)
+            foreach (var timerItem in timersAndCountdowns)
             {
                 // The countdown being edited is left out so it cannot be chosen to start or stop
                 // itself. Items are matched by comparing the GUID's string form with ID, so ID

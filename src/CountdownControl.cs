@@ -47,7 +47,7 @@ namespace WatchMe
 
 		private TimerAlert countdownAlert = null;
 
-		private int timeFormat = 2;
+		private int timeFormat = (int)ElapsedTimeFormat.HoursMinutesSeconds;
 		private decimal costPerHour = 0;
 
 		private Color runningForeColour = Color.Lime;
@@ -565,7 +565,7 @@ namespace WatchMe
 
 			if (countdownAlert != null)
 			{
-				ItemControls.RunAlertActions(countdownAlert, ParentForm, "\"" + CountdownName + "\" has counted down " + ItemControls.FormatTicks(defaultTicks, 2, 0) + ".");
+				ItemControls.RunAlertActions(countdownAlert, ParentForm, "\"" + CountdownName + "\" has counted down " + ItemControls.FormatTicks(defaultTicks, (int)ElapsedTimeFormat.HoursMinutesSeconds, 0) + ".");
 			}
 		}
 

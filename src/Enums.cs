@@ -48,12 +48,4 @@ namespace WatchMe
         WatchMeCountdown = 2,
         WatchMeCounter = 3
     }
-
-    /// <summary>
-    /// Time format a new config file starts with (ElapsedTimeFormat.HoursMinutesSeconds).
-    /// </summary>
-    public enum TimerActivity
-    {
-        HHmmssFormat = 2
-    }
 }

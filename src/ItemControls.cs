@@ -26,25 +26,25 @@ namespace WatchMe
 
 			switch (timeFormat)
 			{
-				case 0: // Hours, decimal
+				case (int)ElapsedTimeFormat.DecimalHours:
 					return string.Format("{0:#0.00}", time.TotalHours);
-				case 1: // HH:MM
+				case (int)ElapsedTimeFormat.HoursMinutes:
 					return string.Format("{0:#00}:{1:00}", hours, time.Minutes);
-				case 3: // HH:MM:SS.SS
+				case (int)ElapsedTimeFormat.HoursMinutesSecondsHundredths:
 					return string.Format("{0:#00}:{1:00}:{2:00}.{3:00}", hours, time.Minutes, time.Seconds, time.Milliseconds / 10);
-				case 4: // Cost
+				case (int)ElapsedTimeFormat.Cost:
 					return string.Format("{0:C}", Decimal.Multiply((decimal)time.TotalHours, costPerHour));
-				case 5: // Minutes
+				case (int)ElapsedTimeFormat.Minutes:
 					return string.Format("{0:#0}", time.TotalMinutes);
-				case 6: // Hours, decimal, 1 digit
+				case (int)ElapsedTimeFormat.DecimalHoursOneDigit:
 					return string.Format("{0:#0.0}", time.TotalHours);
-				case 7: // DD:HH:MM:SS
+				case (int)ElapsedTimeFormat.DaysHoursMinutesSeconds:
 					return string.Format("{0:#00}:{1:00}:{2:00}:{3:00}", time.Days, time.Hours, time.Minutes, time.Seconds);
-				case 8: // Seconds
+				case (int)ElapsedTimeFormat.Seconds:
 					return string.Format("{0:#0}", time.TotalSeconds);
-				case 9: // Hours rounded up to the next 6 minutes
+				case (int)ElapsedTimeFormat.DecimalHoursRoundedUp:
 					return string.Format("{0:#0.0}", Math.Ceiling(time.TotalHours * 10) / 10);
-				default: // 2, HH:MM:SS
+				default: // HoursMinutesSeconds
 					return string.Format("{0:#00}:{1:00}:{2:00}", hours, time.Minutes, time.Seconds);
 			}
 		}

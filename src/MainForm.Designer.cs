@@ -10,9 +10,9 @@ namespace WatchMe
         private System.Windows.Forms.ContextMenuStrip sysTrayContextMenu;
         private System.Windows.Forms.ToolStripMenuItem showTimersToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripMenuItem quitToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem systemToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem quit2ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem systemToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem quitToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem watchMeHomeToolStripMenuItem;
@@ -26,24 +26,24 @@ namespace WatchMe
         private System.Windows.Forms.ToolStripMenuItem shortcutKeysHelpToolStripItem;
         private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem timersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem startAllTimersStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem startAllTimersOnTabMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem stopAllTimers2StripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stopAllTimersStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stopAllTimersOnTabToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem resetAllTimersStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem resetTimersOnCurrentTabStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
         private System.Windows.Forms.ToolStripMenuItem onlyOneTimerRunningAtATimeStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem startAllTimers2StripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem stopAllTimersStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stopAllTimers2StripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
         private System.Windows.Forms.ToolStripMenuItem clearAllNotesMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
         private System.Windows.Forms.ToolStripMenuItem cycleThroughTimeFormatsMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem resetCountdownsOnCurrentTabStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem countdownsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addCountdownToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
         private System.Windows.Forms.ToolStripMenuItem startAllCountdownsToolStripMenuItem;
@@ -130,7 +130,7 @@ namespace WatchMe
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.manageDataFilesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.quit2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.quitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.debugToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewServiceLogToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewTabControlsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -140,13 +140,13 @@ namespace WatchMe
             this.deleteWatchMeRegistryEntriesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.debugToolStripSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.unregisterApplicationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.timersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addTimerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addTimerAndStartToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.startAllTimersStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.startAllTimersOnTabMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.stopAllTimers2StripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stopAllTimersStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stopAllTimersOnTabToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.resetAllTimersStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.resetTimersOnCurrentTabStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -162,7 +162,7 @@ namespace WatchMe
             this.copyAllTimersToTheClipboardToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator17 = new System.Windows.Forms.ToolStripSeparator();
             this.outputTotalTimeToFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.resetCountdownsOnCurrentTabStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.countdownsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addCountdownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.startAllCountdownsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -195,14 +195,14 @@ namespace WatchMe
             this.sysTrayIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.sysTrayContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.startAllTimers2StripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.stopAllTimersStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stopAllTimers2StripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
             this.startAllCountdownsStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.stopAllCountdownsStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
             this.showTimersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.quitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.quit2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.totalTimer = new System.Windows.Forms.Timer(this.components);
             this.exportSaveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.imageList = new System.Windows.Forms.ImageList(this.components);
@@ -219,8 +219,8 @@ namespace WatchMe
             this.menu.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.menu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.systemToolStripMenuItem,
-            this.toolsToolStripMenuItem,
-            this.resetCountdownsOnCurrentTabStripMenuItem,
+            this.timersToolStripMenuItem,
+            this.countdownsToolStripMenuItem,
             this.countersToolStripMenuItem,
             this.helpToolStripMenuItem});
             this.menu.Location = new System.Drawing.Point(0, 0);
@@ -246,7 +246,7 @@ namespace WatchMe
             this.optionsToolStripMenuItem,
             this.manageDataFilesToolStripMenuItem,
             this.toolStripSeparator3,
-            this.quit2ToolStripMenuItem,
+            this.quitToolStripMenuItem,
             this.debugToolStripMenuItem});
             this.systemToolStripMenuItem.Name = "systemToolStripMenuItem";
             this.systemToolStripMenuItem.Size = new System.Drawing.Size(70, 26);
@@ -348,13 +348,13 @@ namespace WatchMe
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.toolStripSeparator3.Size = new System.Drawing.Size(324, 6);
             // 
-            // quit2ToolStripMenuItem
+            // quitToolStripMenuItem
             // 
-            this.quit2ToolStripMenuItem.Name = "quit2ToolStripMenuItem";
-            this.quit2ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Q)));
-            this.quit2ToolStripMenuItem.Size = new System.Drawing.Size(327, 26);
-            this.quit2ToolStripMenuItem.Text = "&Quit";
-            this.quit2ToolStripMenuItem.Click += new System.EventHandler(this.quit2ToolStripMenuItem_Click);
+            this.quitToolStripMenuItem.Name = "quitToolStripMenuItem";
+            this.quitToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Q)));
+            this.quitToolStripMenuItem.Size = new System.Drawing.Size(327, 26);
+            this.quitToolStripMenuItem.Text = "&Quit";
+            this.quitToolStripMenuItem.Click += new System.EventHandler(this.quitToolStripMenuItem_Click);
             // 
             // debugToolStripMenuItem
             // 
@@ -425,15 +425,15 @@ namespace WatchMe
             this.unregisterApplicationToolStripMenuItem.Text = "Remove \"Pro\" Features";
             this.unregisterApplicationToolStripMenuItem.Click += new System.EventHandler(this.unregisterApplicationToolStripMenuItem_Click);
             // 
-            // toolsToolStripMenuItem
+            // timersToolStripMenuItem
             // 
-            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.timersToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.addTimerToolStripMenuItem,
             this.addTimerAndStartToolStripMenuItem,
             this.toolStripSeparator7,
             this.startAllTimersStripMenuItem,
             this.startAllTimersOnTabMenuItem,
-            this.stopAllTimers2StripMenuItem,
+            this.stopAllTimersStripMenuItem,
             this.stopAllTimersOnTabToolStripMenuItem,
             this.resetAllTimersStripMenuItem,
             this.resetTimersOnCurrentTabStripMenuItem,
@@ -449,9 +449,9 @@ namespace WatchMe
             this.copyAllTimersToTheClipboardToolStripMenuItem,
             this.toolStripSeparator17,
             this.outputTotalTimeToFileToolStripMenuItem});
-            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
-            this.toolsToolStripMenuItem.Size = new System.Drawing.Size(67, 26);
-            this.toolsToolStripMenuItem.Text = "&Timers";
+            this.timersToolStripMenuItem.Name = "timersToolStripMenuItem";
+            this.timersToolStripMenuItem.Size = new System.Drawing.Size(67, 26);
+            this.timersToolStripMenuItem.Text = "&Timers";
             // 
             // addTimerToolStripMenuItem
             // 
@@ -491,13 +491,13 @@ namespace WatchMe
             this.startAllTimersOnTabMenuItem.Text = "Start All Timers on Current Tab";
             this.startAllTimersOnTabMenuItem.Click += new System.EventHandler(this.startAllTimersOnTabMenuItem_Click);
             // 
-            // stopAllTimers2StripMenuItem
+            // stopAllTimersStripMenuItem
             // 
-            this.stopAllTimers2StripMenuItem.Name = "stopAllTimers2StripMenuItem";
-            this.stopAllTimers2StripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
-            this.stopAllTimers2StripMenuItem.Size = new System.Drawing.Size(396, 26);
-            this.stopAllTimers2StripMenuItem.Text = "&Stop All Timers";
-            this.stopAllTimers2StripMenuItem.Click += new System.EventHandler(this.stopAllTimers2StripMenuItem_Click);
+            this.stopAllTimersStripMenuItem.Name = "stopAllTimersStripMenuItem";
+            this.stopAllTimersStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
+            this.stopAllTimersStripMenuItem.Size = new System.Drawing.Size(396, 26);
+            this.stopAllTimersStripMenuItem.Text = "&Stop All Timers";
+            this.stopAllTimersStripMenuItem.Click += new System.EventHandler(this.stopAllTimersStripMenuItem_Click);
             // 
             // stopAllTimersOnTabToolStripMenuItem
             // 
@@ -620,9 +620,9 @@ namespace WatchMe
             this.outputTotalTimeToFileToolStripMenuItem.ToolTipText = "Use this option if you want to have the total time automatically written to a fil" +
     "e as it changes";
             // 
-            // resetCountdownsOnCurrentTabStripMenuItem
+            // countdownsToolStripMenuItem
             // 
-            this.resetCountdownsOnCurrentTabStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.countdownsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.addCountdownToolStripMenuItem,
             this.toolStripSeparator9,
             this.startAllCountdownsToolStripMenuItem,
@@ -636,11 +636,11 @@ namespace WatchMe
             this.toolStripSeparator11,
             this.exportAllCountdownsToolStripMenuItem,
             this.exportCountdownsOnActiveTabToolStripMenuItem});
-            this.resetCountdownsOnCurrentTabStripMenuItem.Name = "resetCountdownsOnCurrentTabStripMenuItem";
-            this.resetCountdownsOnCurrentTabStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Alt)
+            this.countdownsToolStripMenuItem.Name = "countdownsToolStripMenuItem";
+            this.countdownsToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Alt)
             | System.Windows.Forms.Keys.R)));
-            this.resetCountdownsOnCurrentTabStripMenuItem.Size = new System.Drawing.Size(105, 26);
-            this.resetCountdownsOnCurrentTabStripMenuItem.Text = "&Countdowns";
+            this.countdownsToolStripMenuItem.Size = new System.Drawing.Size(105, 26);
+            this.countdownsToolStripMenuItem.Text = "&Countdowns";
             // 
             // addCountdownToolStripMenuItem
             // 
@@ -880,14 +880,14 @@ namespace WatchMe
             this.sysTrayContextMenu.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.sysTrayContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.startAllTimers2StripMenuItem,
-            this.stopAllTimersStripMenuItem,
+            this.stopAllTimers2StripMenuItem,
             this.toolStripSeparator13,
             this.startAllCountdownsStripMenuItem2,
             this.stopAllCountdownsStripMenuItem2,
             this.toolStripSeparator12,
             this.showTimersToolStripMenuItem,
             this.toolStripSeparator2,
-            this.quitToolStripMenuItem});
+            this.quit2ToolStripMenuItem});
             this.sysTrayContextMenu.Name = "sysTrayContextMenu";
             this.sysTrayContextMenu.Size = new System.Drawing.Size(216, 166);
             // 
@@ -898,12 +898,12 @@ namespace WatchMe
             this.startAllTimers2StripMenuItem.Text = "S&tart all Timers";
             this.startAllTimers2StripMenuItem.Click += new System.EventHandler(this.startAllTimers2StripMenuItem_Click);
             // 
-            // stopAllTimersStripMenuItem
+            // stopAllTimers2StripMenuItem
             // 
-            this.stopAllTimersStripMenuItem.Name = "stopAllTimersStripMenuItem";
-            this.stopAllTimersStripMenuItem.Size = new System.Drawing.Size(215, 24);
-            this.stopAllTimersStripMenuItem.Text = "&Stop all Timers";
-            this.stopAllTimersStripMenuItem.Click += new System.EventHandler(this.stopAllTimersStripMenuItem_Click);
+            this.stopAllTimers2StripMenuItem.Name = "stopAllTimers2StripMenuItem";
+            this.stopAllTimers2StripMenuItem.Size = new System.Drawing.Size(215, 24);
+            this.stopAllTimers2StripMenuItem.Text = "&Stop all Timers";
+            this.stopAllTimers2StripMenuItem.Click += new System.EventHandler(this.stopAllTimers2StripMenuItem_Click);
             // 
             // toolStripSeparator13
             // 
@@ -942,12 +942,12 @@ namespace WatchMe
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(212, 6);
             // 
-            // quitToolStripMenuItem
+            // quit2ToolStripMenuItem
             // 
-            this.quitToolStripMenuItem.Name = "quitToolStripMenuItem";
-            this.quitToolStripMenuItem.Size = new System.Drawing.Size(215, 24);
-            this.quitToolStripMenuItem.Text = "&Quit";
-            this.quitToolStripMenuItem.Click += new System.EventHandler(this.quitToolStripMenuItem_Click);
+            this.quit2ToolStripMenuItem.Name = "quit2ToolStripMenuItem";
+            this.quit2ToolStripMenuItem.Size = new System.Drawing.Size(215, 24);
+            this.quit2ToolStripMenuItem.Text = "&Quit";
+            this.quit2ToolStripMenuItem.Click += new System.EventHandler(this.quit2ToolStripMenuItem_Click);
             // 
             // totalTimer
             // 

@@ -33,7 +33,7 @@ namespace WatchMe {
         }
 
         /// <summary>
-        /// True if the service is suspended.
+        /// True if the web service is to be hosted (the /wcf switch).
         /// </summary>
         private bool WCFMode { get; set; }
 
@@ -421,7 +421,7 @@ namespace WatchMe {
 
         /// <summary>
         /// Event handler for the "New Timer" -> "Add and Start" menu item.
-        /// Calls AddNewTimer(), then calls the TimerController.Start().
+        /// Calls AddNewTimer(), then calls the TimerControl's Start().
         /// </summary>
         /// <param name="sender">ToolStripMenuItem</param>
         /// <param name="e">EventArgs</param>
@@ -499,7 +499,7 @@ namespace WatchMe {
         }
         
         /// <summary>
-        /// Event handler for the StripMenuItem.Click event. Calls StopAllTimers().
+        /// Event handler for the "Stop All Timers" SysTray menu item. Calls StopAllTimers().
         /// </summary>
         /// <param name="sender">[ToolStripMenuItem] Stop All Timers</param>
         /// <param name="e">EventArgs</param>
@@ -616,17 +616,17 @@ namespace WatchMe {
         private void resetAllCountersToolStripMenuItem_Click(object sender, EventArgs e) {
             // A single flag holds the user's answer. With the prompt option off, the reset runs
             // without asking.
-            bool continueClose = true;
+            bool proceed = true;
             if (OptionPromptBeforeResettingAllCounters) {
                 if (MessageBox.Show(this, "Are you sure you want to reset all the counters?", "Reset All Counters?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes) {
-                    continueClose = true;
+                    proceed = true;
                 }
                 else {
-                    continueClose = false;
+                    proceed = false;
                 }
             }
                 
-            if (continueClose) {
+            if (proceed) {
                 ResetAllCounters();
             }
         }
@@ -638,17 +638,17 @@ namespace WatchMe {
         /// <param name="sender">ToolStripMenuItem</param>
         /// <param name="e">EventArgs</param>
         private void resetAllCountdownsToolStripMenuItem_Click(object sender, EventArgs e) {
-            bool continueClose = true;
+            bool proceed = true;
             if (OptionPromptBeforeResettingAllCountdowns) {
                 if (MessageBox.Show(this, "Are you sure you want to reset all the countdowns?", "Reset All Countdowns?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes) {
-                    continueClose = true;
+                    proceed = true;
                 }
                 else {
-                    continueClose = false;
+                    proceed = false;
                 }
             }
 
-            if (continueClose) {
+            if (proceed) {
                 ResetAllCountdowns();
             }
         }
@@ -660,17 +660,17 @@ namespace WatchMe {
         /// <param name="sender">ToolStripMenuItem</param>
         /// <param name="e">EventArgs</param>
         private void resetCountdownsOnTabStripMenuItem_Click(object sender, EventArgs e) {
-            bool continueClose = true;
+            bool proceed = true;
             if (OptionPromptBeforeResettingAllCountdownsOnTab) {
                 if (MessageBox.Show(this, "Are you sure you want to reset all the countdowns on the current tab?", "Reset All Countdowns On The Current Tab?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes) {
-                    continueClose = true;
+                    proceed = true;
                 }
                 else {
-                    continueClose = false;
+                    proceed = false;
                 }
             }
 
-            if (continueClose) {
+            if (proceed) {
                 ResetAllCountdownsOnTab(tabControl.SelectedTab.Name);
             }
         }
@@ -682,17 +682,17 @@ namespace WatchMe {
         /// <param name="sender">ToolStripMenuItem</param>
         /// <param name="e">EventArgs</param>
         private void resetCountersOnCurrentTabToolStripMenuItem_Click(object sender, EventArgs e) {
-            bool continueClose = true;
+            bool proceed = true;
             if (OptionPromptBeforeResettingAllCountersOnTab) {
                 if (MessageBox.Show(this, "Are you sure you want to reset all the counters on the current tab?", "Reset All Counters On The Current Tab?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes) {
-                    continueClose = true;
+                    proceed = true;
                 }
                 else {
-                    continueClose = false;
+                    proceed = false;
                 }
             }
 
-            if (continueClose) {
+            if (proceed) {
                 ResetAllCountersOnTab(tabControl.SelectedTab.Name);
             }
         }
@@ -741,33 +741,33 @@ namespace WatchMe {
         }
 
         private void resetAllTimersStripMenuItem_Click(object sender, EventArgs e) {
-            bool continueClose = true;
+            bool proceed = true;
             if (OptionPromptBeforeResettingAllTimers) {
                 if (MessageBox.Show(this, "Are you sure you want to reset all the timers?", "Reset All Timers?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes) {
-                    continueClose = true;
+                    proceed = true;
                 }
                 else {
-                    continueClose = false;
+                    proceed = false;
                 }
             }
 
-            if (continueClose) {
+            if (proceed) {
                 ResetAllTimers();
             }
         }
 
         private void resetTimersOnCurrentTabStripMenuItem_Click(object sender, EventArgs e) {
-            bool continueClose = true;
+            bool proceed = true;
             if (OptionPromptBeforeResettingAllTimersOnTab) {
                 if (MessageBox.Show(this, "Are you sure you want to reset all the timers on the current tab?", "Reset All Timers On Current Tab?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes) {
-                    continueClose = true;
+                    proceed = true;
                 }
                 else {
-                    continueClose = false;
+                    proceed = false;
                 }
             }
 
-            if (continueClose) {
+            if (proceed) {
                 ResetAllTimersOnTab(tabControl.SelectedTab.Name);
             }
         }
@@ -779,17 +779,17 @@ namespace WatchMe {
         /// <param name="sender">ToolStripMenuItem</param>
         /// <param name="e">EventArgs</param>
         private void clearAllNotesMenuItem_Click(object sender, EventArgs e) {
-            bool continueClose = true;
+            bool proceed = true;
             if (OptionPromptBeforeClearNotes) {
                 if (MessageBox.Show(this, "Are you sure you want to clear all the notes?", "Clear All Notes?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes) {
-                    continueClose = true;
+                    proceed = true;
                 }
                 else {
-                    continueClose = false;
+                    proceed = false;
                 }
             }
 
-            if (continueClose) {
+            if (proceed) {
                 ClearAllNotes();
             }
         }
@@ -801,17 +801,17 @@ namespace WatchMe {
         /// <param name="sender">ToolStripMenuItem</param>
         /// <param name="e">EventArgs</param>
         private void clearAllFlagsMenuItem_Click(object sender, EventArgs e) {
-            bool continueClose = true;
+            bool proceed = true;
             if (OptionPromptBeforeClearFlags) {
                 if (MessageBox.Show(this, "Are you sure you want to clear all the flags?", "Clear All Flags?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes) {
-                    continueClose = true;
+                    proceed = true;
                 }
                 else {
-                    continueClose = false;
+                    proceed = false;
                 }
             }
 
-            if (continueClose) {
+            if (proceed) {
                 ClearAllFlags();
             }
         }
@@ -1035,17 +1035,17 @@ namespace WatchMe {
         private void deleteActiveTabToolStripMenuItem_Click(object sender, EventArgs e) {
             // At least one tab must always remain, so the last tab can never be deleted.
             if (tabControl.TabCount > 1) {
-                bool continueClose = true;
+                bool proceed = true;
                 if (OptionPromptBeforeTabDelete) {
                     if (MessageBox.Show(this, "Are you sure you want to delete the \"" + tabControl.SelectedTab.Name + "\" tab? Any existing timers on this tab will also be deleted.", "Delete Tab?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes) {
-                        continueClose = true;
+                        proceed = true;
                     }
                     else {
-                        continueClose = false;
+                        proceed = false;
                     }
                 }
 
-                if (continueClose) {
+                if (proceed) {
                     // The tab is captured first, because SelectedTab changes once DeselectTab
                     // runs.
                     TabPage tabToDelete = tabControl.SelectedTab;

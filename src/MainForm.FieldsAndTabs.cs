@@ -202,7 +202,7 @@ namespace WatchMe
         private int optionFocusMinutes;
         private bool optionWarnIfNotActive;
         private int optionInactivityMinutes;
-        private int optionUpdateFrequecy;
+        private int optionUpdateFrequency;
         private DateTime optionLastUpdateCheck;
         private string lastCopyFormat = string.Empty;
         private string regEmail = string.Empty;

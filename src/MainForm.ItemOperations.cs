@@ -923,19 +923,19 @@ namespace WatchMe
             tableToPlaceCountdownIn.ResumeLayout();
         }
 
-        private void PutCounterOnTab(CounterControl counterToPlace, TableLayoutPanel tableToPlaceCountdownIn, bool forceSave, bool forceAppRefresh)
+        private void PutCounterOnTab(CounterControl counterToPlace, TableLayoutPanel tableToPlaceCounterIn, bool forceSave, bool forceAppRefresh)
         {
-            tableToPlaceCountdownIn.SuspendLayout();
+            tableToPlaceCounterIn.SuspendLayout();
 
-            tableToPlaceCountdownIn.Controls.Add(counterToPlace);
+            tableToPlaceCounterIn.Controls.Add(counterToPlace);
 
             // total is showing and not hidden
             if ((showTotalStripMenuItem.Checked == true) || (OptionShowFocusLight == true))
             {
                 // there is a total control
-                if (GetSubTotalControlInPanel(tableToPlaceCountdownIn) != null)
+                if (GetSubTotalControlInPanel(tableToPlaceCounterIn) != null)
                 {
-                    SwapTwoControls(GetSubTotalControlInPanel(tableToPlaceCountdownIn), counterToPlace, false, false);
+                    SwapTwoControls(GetSubTotalControlInPanel(tableToPlaceCounterIn), counterToPlace, false, false);
                 }
             }
 
@@ -948,7 +948,7 @@ namespace WatchMe
                 SaveConfigData();
             }
 
-            tableToPlaceCountdownIn.ResumeLayout();
+            tableToPlaceCounterIn.ResumeLayout();
         }
 
         private void RemoveTimer(TimerControl timerToDelete, bool forceSave, bool forceAppRefresh)
@@ -1096,7 +1096,7 @@ namespace WatchMe
                 TableLayoutPanel sourcePanel = GetLayoutPanelForControl(timerToMove);
                 // The source tab is found from the name of the panel's parent, which is the
                 // TabPage that holds it.
-                TabPage sourceTab = GetTab(sourcePanel.Parent.Name.ToString());
+                TabPage sourceTab = GetTab(sourcePanel.Parent.Name);
                 TabPage destinationTab = GetTab(destinationTabName);
 
                 // Moving to the tab the item is already on skips the move but still refreshes and
@@ -1127,7 +1127,7 @@ namespace WatchMe
             {
                 // what tabs is it on now?
                 TableLayoutPanel sourcePanel = GetLayoutPanelForControl(counterToMove);
-                TabPage sourceTab = GetTab(sourcePanel.Parent.Name.ToString());
+                TabPage sourceTab = GetTab(sourcePanel.Parent.Name);
                 TabPage destinationTab = GetTab(destinationTabName);
 
                 if (sourceTab.Name != destinationTab.Name)
@@ -1153,7 +1153,7 @@ namespace WatchMe
             {
                 // what tabs is it on now?
                 TableLayoutPanel sourcePanel = GetLayoutPanelForControl(countdownToMove);
-                TabPage sourceTab = GetTab(sourcePanel.Parent.Name.ToString());
+                TabPage sourceTab = GetTab(sourcePanel.Parent.Name);
                 TabPage destinationTab = GetTab(destinationTabName);
 
                 if (sourceTab.Name != destinationTab.Name)

@@ -632,8 +632,8 @@ namespace WatchMe
                             newRow.LastStop = timer.LastTimeStopped;
                             newRow.LastReset = timer.LastTimeReset;
                             // ControlType separates the three item kinds in the shared Timers
-                            // table: 1 timer, 2 countdown, 3 counter.
-                            newRow.ControlType = 1;
+                            // table.
+                            newRow.ControlType = (short)WatchMeControlType.WatchMeTimer;
                             // The item row is added before its alert, because the alert row takes
                             // newRow as its parent and is tied to it through that relation.
                             configData.Timers.AddTimersRow(newRow);
@@ -671,7 +671,7 @@ namespace WatchMe
                             newRow.LastStart = countdown.LastTimeStarted;
                             newRow.LastStop = countdown.LastTimeStopped;
                             newRow.LastReset = countdown.LastTimeReset;
-                            newRow.ControlType = 2;
+                            newRow.ControlType = (short)WatchMeControlType.WatchMeCountdown;
                             configData.Timers.AddTimersRow(newRow);
 
                             if (countdown.CountdownAlert != null)
@@ -709,7 +709,7 @@ namespace WatchMe
                             newRow.LastStart = counter.LastTimeIncremented;
                             newRow.LastStop = counter.LastTimeDecremented;
                             newRow.LastReset = counter.LastTimeReset;
-                            newRow.ControlType = 3;
+                            newRow.ControlType = (short)WatchMeControlType.WatchMeCounter;
                             configData.Timers.AddTimersRow(newRow);
 
                         }
@@ -785,14 +785,14 @@ namespace WatchMe
 
             // Tab indentation keeps the file readable. WriteXml with IgnoreSchema writes data
             // only, without the schema.
-            XmlWriterSettings xsettings = new XmlWriterSettings();
-            xsettings.Indent = true;
-            xsettings.IndentChars = "\t";
+            XmlWriterSettings writerSettings = new XmlWriterSettings();
+            writerSettings.Indent = true;
+            writerSettings.IndentChars = "\t";
             // XmlWriter.Create creates or overwrites the file at ConfigFilePath.
-            XmlWriter testxml = XmlWriter.Create(ConfigFilePath, xsettings);
-            configData.WriteXml(testxml, System.Data.XmlWriteMode.IgnoreSchema);
+            XmlWriter configWriter = XmlWriter.Create(ConfigFilePath, writerSettings);
+            configData.WriteXml(configWriter, System.Data.XmlWriteMode.IgnoreSchema);
             // Closing flushes the writer; the file is complete only after this call.
-            testxml.Close();
+            configWriter.Close();
 
             // Saving resumes only after a write that did not throw.
             saveTimer.Start();

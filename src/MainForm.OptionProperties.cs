@@ -58,10 +58,9 @@ namespace WatchMe
             }
             set
             {
-                RegistryKey rk;
                 // CreateSubKey opens the key if it already exists, so repeated sets overwrite the
                 // same value rather than failing.
-                rk = Registry.CurrentUser.CreateSubKey(RegistryKeyName);
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey(RegistryKeyName);
                 rk.SetValue("ConfigFileDirectory", value);
                 rk.Close();
             }
@@ -448,8 +447,8 @@ namespace WatchMe
 
         public int OptionUpdateFrequency
         {
-            get { return this.optionUpdateFrequecy; }
-            set { this.optionUpdateFrequecy = value; }
+            get { return this.optionUpdateFrequency; }
+            set { this.optionUpdateFrequency = value; }
         }
 
         public string LastCopyFormat

@@ -37,7 +37,7 @@ namespace WatchMe
 		}
 		#endregion
 		
-		#region Helper Methods to find Boolean Alerts AND TimerControl and CountdownControl controls
+		#region Helper Methods to find TimerControl, CountdownControl and CounterControl controls
 		private TimerControl FindTimerByPartialName(string timerName)
 		{
 			TimerControl foundTimerControl = null;
@@ -219,7 +219,7 @@ namespace WatchMe
 		{
 			// The path is relative to the current working directory, not the program folder. The
 			// file is overwritten on each call.
-			File.WriteAllText(System.Environment.CurrentDirectory.ToString() + @"\TotalTime.txt", timeToWrite);
+			File.WriteAllText(System.Environment.CurrentDirectory + @"\TotalTime.txt", timeToWrite);
 		}
 
 		#region Template Methods
@@ -264,7 +264,7 @@ namespace WatchMe
 						tr.LastStart = control.LastTimeStarted;
 						tr.LastStop = control.LastTimeStopped;
 						tr.LastReset = control.LastTimeReset;
-						tr.ControlType = 1; // Timer;
+						tr.ControlType = (short)WatchMeControlType.WatchMeTimer;
 						// The row has to be added before the alert row that points to it as its
 						// parent, so that GetTimerAlertsRows finds it on load.
 						wmTemplate.Timers.AddTimersRow(tr);
@@ -315,7 +315,7 @@ namespace WatchMe
 						tr.LastStart = control.LastTimeStarted;
 						tr.LastStop = control.LastTimeStopped;
 						tr.LastReset = control.LastTimeReset;
-						tr.ControlType = 2; // Countdown;
+						tr.ControlType = (short)WatchMeControlType.WatchMeCountdown;
 						wmTemplate.Timers.AddTimersRow(tr);
 
 						if(control.CountdownAlert != null)
@@ -365,7 +365,7 @@ namespace WatchMe
 						tr.LastStart = control.LastTimeIncremented;
 						tr.LastStop = control.LastTimeDecremented;
 						tr.LastReset = control.LastTimeReset;
-						tr.ControlType = 3; // Counter
+						tr.ControlType = (short)WatchMeControlType.WatchMeCounter;
 						wmTemplate.Timers.AddTimersRow(tr);
 					}
 				}
@@ -413,7 +413,7 @@ namespace WatchMe
 			}
 			catch(System.Xml.XmlException xmlEx)
 			{
-				WriteToLogFile("Error loading template file. [" + fileName + "] " + xmlEx.Message.ToString());
+				WriteToLogFile("Error loading template file. [" + fileName + "] " + xmlEx.Message);
 				this.Cursor = Cursors.Default;
 				MessageBox.Show("Whoops." + Environment.NewLine + Environment.NewLine + "It appears that this is not a valid WatchMe template file. Make sure you are loading a template file (*.wmt) that was created by WatchMe.", "Error Loading the WatchMe Template File", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return null;
@@ -421,7 +421,7 @@ namespace WatchMe
 			catch(Exception ex)
 			{
 				this.Cursor = Cursors.Default;
-				WriteToLogFile("Unexpected error encountered while loading the WatchMe template file. [" + fileName + "] " + ex.Message.ToString());
+				WriteToLogFile("Unexpected error encountered while loading the WatchMe template file. [" + fileName + "] " + ex.Message);
 				throw ex;
 			}
 		}
@@ -453,7 +453,7 @@ namespace WatchMe
 			this.SuspendLayout();
 			foreach(ConfigurationData.TimersRow tr in templateData.Timers.Rows)
 			{
-				if(tr.ControlType == 2) // Countdown
+				if(tr.ControlType == (short)WatchMeControlType.WatchMeCountdown)
 				{
 					TimerAlert tAlert;
 					// A countdown with no alert row gets a new all-zero alert with a fresh GUID,
@@ -511,7 +511,7 @@ namespace WatchMe
 									tr.LastReset);
 
 				}
-				else if(tr.ControlType == 1) // Timer
+				else if(tr.ControlType == (short)WatchMeControlType.WatchMeTimer)
 				{
 					// An upper bound of 0 or more means at least one alert row exists. Otherwise
 					// the timer is added with a null alert.
@@ -580,7 +580,7 @@ namespace WatchMe
 							tr.LastReset);
 					}
 				}
-				else if(tr.ControlType == 3) // Counter
+				else if(tr.ControlType == (short)WatchMeControlType.WatchMeCounter)
 				{
 					// A counter is always added with AutoStart and AutoReset set to false,
 					// whatever the row holds.
@@ -1147,7 +1147,7 @@ namespace WatchMe
 		/// <returns>
 		/// Boolean:  True is success, False if Failure
 		/// </returns>
-		public bool ServiceRemoveTimerByParitalName(string name)
+		public bool ServiceRemoveTimerByPartialName(string name)
 		{
 			bool success = false;
 

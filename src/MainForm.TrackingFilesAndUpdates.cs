@@ -146,8 +146,7 @@ namespace WatchMe
                 foreach (Control c in GetLayoutPanelForTab(tabInSet).Controls) {
                     if (c.GetType().ToString().ToLower().Equals("watchme.timercontrol") && ((TimerControl)c).IsRunning) {
                         // If it's been running longer than x minutes
-                        DateTime rightNow = DateTime.Now;
-                        TimeSpan thisTimerSpan = rightNow.Subtract(((TimerControl)c).LastTimeStarted);
+                        TimeSpan thisTimerSpan = DateTime.Now.Subtract(((TimerControl)c).LastTimeStarted);
 
                         if (thisTimerSpan.TotalMinutes >= OptionTimerLeftOnMinutes) {
                             warning = true;
@@ -294,21 +293,21 @@ namespace WatchMe
         
         private void AutoCheckForNewVersion() {
             switch (OptionUpdateFrequency) {
-                case 1: // daily
+                case (int)UpdateFrequency.Daily:
                     if (DateTime.Compare(OptionLastUpdateCheck.AddDays(1), DateTime.Now) <= 0) // if 1+ days have passed
                     {
                         CheckForNewVersion(false);
                     }
                     break;
 
-                case 2: // weekly
+                case (int)UpdateFrequency.UpdateMajor: // weekly
                     if (DateTime.Compare(OptionLastUpdateCheck.AddDays(7), DateTime.Now) <= 0) // if 7+ days have passed
                     {
                         CheckForNewVersion(false);
                     }
                     break;
 
-                case 3: // monthly
+                case (int)UpdateFrequency.Monthly:
                     if (DateTime.Compare(OptionLastUpdateCheck.AddMonths(1), DateTime.Now) <= 0) // if 1+ months have passed
                     {
                         CheckForNewVersion(false);
@@ -452,7 +451,7 @@ namespace WatchMe
                     }
                     else if (showResultsIfNoUpdate && saveOptionLastUpdateCheckDate) {
                         string caption = "No New Version Available";
-                        string text = "You are currently running the latest version (ver " + Application.ProductVersion.ToString() + ") of " + Application.ProductName + ".";
+                        string text = "You are currently running the latest version (ver " + Application.ProductVersion + ") of " + Application.ProductName + ".";
 
                         MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -581,8 +580,8 @@ namespace WatchMe
             configData.Timers.AddTimersRow(Guid.NewGuid(), 42, "Counter", string.Empty, false, false, string.Empty, configData.Categories.FindByName(DEFAULT_TABNAME), 400, 400, 0, false, 0, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, (short) TimerControl.TimerControlType.Counter);
             
             // Add the default settings
-            configData.Settings.AddSettingsRow(TIMEFORMAT, ((short) TimerActivity.HHmmssFormat).ToString());
-            configData.Settings.AddSettingsRow(TIMERCOSTPERHOUR, ((float) 50).ToString());            
+            configData.Settings.AddSettingsRow(TIMEFORMAT, ((int)ElapsedTimeFormat.HoursMinutesSeconds).ToString());
+            configData.Settings.AddSettingsRow(TIMERCOSTPERHOUR, 50.ToString());            
             configData.Settings.AddSettingsRow(ALWAYS_ON_TOP, false.ToString());            
             configData.Settings.AddSettingsRow(ONLY_ONE_RUNNING_TIMER, false.ToString());
             configData.Settings.AddSettingsRow(MINIMIZE_TO_TASKBAR, true.ToString());            
@@ -610,7 +609,7 @@ namespace WatchMe
             configData.Settings.AddSettingsRow(WARNIFNOTACTIVE, false.ToString());
             configData.Settings.AddSettingsRow(INACTIVITYMINUTES, DEFAULT_INACTIVITYMINUTES.ToString());
             configData.Settings.AddSettingsRow(INSTANCEGUID, Guid.NewGuid().ToString());
-            configData.Settings.AddSettingsRow(UPDATEFREQUENCY, 2.ToString());
+            configData.Settings.AddSettingsRow(UPDATEFREQUENCY, ((int)UpdateFrequency.UpdateMajor).ToString());
             configData.Settings.AddSettingsRow(LASTUPDATECHECK, ConvertDateTimetoISOString(DEFAULT_LASTUPDATECHECK));
 
             // If we're re-writing the config file, preserve any registration data we have
@@ -779,9 +778,7 @@ namespace WatchMe
         }
         
         private bool IsOnScreen(Form form) {
-            Screen[] screens = Screen.AllScreens;
-
-            foreach(Screen screen in screens) {
+            foreach(Screen screen in Screen.AllScreens) {
                 Point formTopLeft = new Point(form.Left, form.Top);
 
                 if (screen.WorkingArea.Contains(formTopLeft)) {
@@ -841,9 +838,7 @@ namespace WatchMe
                 {
                     foreach (Control c in GetLayoutPanelForTab(tabInSet).Controls) {
                         if (c.GetType().ToString().ToLower().Equals("watchme.timercontrol")) {
-                            Guid guid = ((TimerControl)c).TimerGUID;
-
-                            if (!guid.Equals(startGUID)) {
+                            if (!((TimerControl)c).TimerGUID.Equals(startGUID)) {
                                 if (((TimerControl)c).IsRunning) {
                                     ((TimerControl)c).Stop();
                                 }
@@ -862,14 +857,14 @@ namespace WatchMe
 
             // Update timer title and systray text
             if (onlyOneTimerRunningAtATimeStripMenuItem.Checked) {
-                string newForm = Application.ProductName + " - " + timerToStart.TimerName + " (" + ((TabPage)timerToStart.Parent.Parent).Text + ")";
+                string newTitle = Application.ProductName + " - " + timerToStart.TimerName + " (" + ((TabPage)timerToStart.Parent.Parent).Text + ")";
 
                 // Systray text and title cannot be more than 63 characters long
-                if (newForm.Length > 63) {
-                    newForm = newForm.Substring(0, 63);
+                if (newTitle.Length > 63) {
+                    newTitle = newTitle.Substring(0, 63);
                 }
 
-                this.Text = newForm;
+                this.Text = newTitle;
                 sysTrayIcon.Text = this.Text;
             }
             else {

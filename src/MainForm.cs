@@ -42,7 +42,7 @@ namespace WatchMe
 
             // Initialise the tracker
             tracker = new UsageTracking();
-            RecordTimerAction(null, (int)UsageTracking.ClickType.LaunchApp);
+            RecordTimerAction(null, (short)UsageTracking.ClickType.LaunchApp);
 
             // See if we need to do a brand new configuration file...
             if (!File.Exists(ConfigFilePath))
@@ -75,7 +75,7 @@ namespace WatchMe
 
                 catch (XmlException configReadExcept)
                 {
-                    WriteToLogFile("Error loading config file. [" + ConfigFilePath + "] " + configReadExcept.Message.ToString());
+                    WriteToLogFile("Error loading config file. [" + ConfigFilePath + "] " + configReadExcept.Message);
                     Cursor = Cursors.Default;
                     MessageBox.Show("Whoops." + Environment.NewLine + Environment.NewLine + "It appears that your timer configuration file has been corrupted and cannot be loaded. " + Environment.NewLine + Environment.NewLine + "You can overwrite the corrupted WatchMeConfig.xml file located at " + ConfigFilePath + " with a non-corrupted backup (use the most recent *.bak file), or delete the config file and let the application create a brand new file (WARNING! Existing timers and settings will be lost).\r\n\r\nThe application will now exit.", "Error Loading the Timer Configuration File", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // Set to true only to leave the loop; killApp is what stops start-up below.
@@ -85,7 +85,7 @@ namespace WatchMe
 
                 catch (Exception ex)
                 {
-                    WriteToLogFile("Unexpected error encountered while loading config file. [" + ConfigFilePath + "] " + ex.Message.ToString());
+                    WriteToLogFile("Unexpected error encountered while loading config file. [" + ConfigFilePath + "] " + ex.Message);
                     throw (ex);
                 }
             }
@@ -239,8 +239,7 @@ namespace WatchMe
                         ConfigurationData.TimerAlertsRow countdownAlert = wmControl.GetTimerAlertsRows()[0];
                         alert = new TimerAlert(countdownAlert.TimerAlertGUID, countdownAlert.Hours, countdownAlert.Minutes, countdownAlert.Seconds, countdownAlert.DisplayMessageOnAlert, countdownAlert.BeepOnAlert, countdownAlert.StopAfterAlert, countdownAlert.LaunchAppOnAlert, countdownAlert.LaunchPath, countdownAlert.PlaySoundOnAlert, countdownAlert.SoundPath, countdownAlert.Restart, countdownAlert.Reset, countdownAlert.StartStopOtherTimerCountdown, countdownAlert.StartStopOtherTimerCountdownGUID, countdownAlert.IncrementCounter, countdownAlert.IncrementCounterGUID, countdownAlert.DecrementCounter, countdownAlert.DecrementCounterGUID);
                     }
-                    string instGuid = (wmControl.TimerGUID).ToString();
-                    AddExistingCountdown(instGuid, wmControl.Name, wmControl.CurrentTicks, wmControl.DefaultTicks, wmControl.Note, false, alert, wmControl.Category, wmControl.Autostart, wmControl.Autoreset, wmControl.Hotkey,false,false, wmControl.NoteHeight, wmControl.NoteWidth, wmControl.FlagIcon, wmControl.LastStart, wmControl.LastStop, wmControl.LastReset);
+                    AddExistingCountdown(wmControl.TimerGUID.ToString(), wmControl.Name, wmControl.CurrentTicks, wmControl.DefaultTicks, wmControl.Note, false, alert, wmControl.Category, wmControl.Autostart, wmControl.Autoreset, wmControl.Hotkey,false,false, wmControl.NoteHeight, wmControl.NoteWidth, wmControl.FlagIcon, wmControl.LastStart, wmControl.LastStop, wmControl.LastReset);
                 }
                 else if (wmControl.ControlType == (int)WatchMeControlType.WatchMeTimer)
                 {
@@ -250,19 +249,16 @@ namespace WatchMe
                     {
                         ConfigurationData.TimerAlertsRow timerAlert = wmControl.GetTimerAlertsRows()[0];
                         TimerAlert alert = new TimerAlert(timerAlert.TimerAlertGUID, timerAlert.Hours, timerAlert.Minutes, timerAlert.Seconds, timerAlert.DisplayMessageOnAlert, timerAlert.BeepOnAlert, timerAlert.StopAfterAlert, timerAlert.LaunchAppOnAlert, timerAlert.LaunchPath, timerAlert.PlaySoundOnAlert, timerAlert.SoundPath, timerAlert.Restart, timerAlert.Reset, timerAlert.StartStopOtherTimerCountdown, timerAlert.StartStopOtherTimerCountdownGUID, timerAlert.IncrementCounter, timerAlert.IncrementCounterGUID, timerAlert.DecrementCounter, timerAlert.DecrementCounterGUID);
-                        string instGuid = (wmControl.TimerGUID).ToString();
-                        AddExistingTimer(instGuid, wmControl.Name, wmControl.CurrentTicks, wmControl.Note, false, alert, wmControl.Category, wmControl.Autostart, wmControl.Autoreset, wmControl.Hotkey,false,false, wmControl.NoteHeight, wmControl.NoteWidth, wmControl.FlagIcon, wmControl.LastStart, wmControl.LastStop, wmControl.LastReset);
+                        AddExistingTimer(wmControl.TimerGUID.ToString(), wmControl.Name, wmControl.CurrentTicks, wmControl.Note, false, alert, wmControl.Category, wmControl.Autostart, wmControl.Autoreset, wmControl.Hotkey,false,false, wmControl.NoteHeight, wmControl.NoteWidth, wmControl.FlagIcon, wmControl.LastStart, wmControl.LastStop, wmControl.LastReset);
                     }
                     else
                     {
-                        string instGuid = (wmControl.TimerGUID).ToString();
-                        AddExistingTimer(instGuid, wmControl.Name, wmControl.CurrentTicks, wmControl.Note, false, null, wmControl.Category, wmControl.Autostart, wmControl.Autoreset, wmControl.Hotkey,false,false, wmControl.NoteHeight, wmControl.NoteWidth, wmControl.FlagIcon, wmControl.LastStart, wmControl.LastStop, wmControl.LastReset);
+                        AddExistingTimer(wmControl.TimerGUID.ToString(), wmControl.Name, wmControl.CurrentTicks, wmControl.Note, false, null, wmControl.Category, wmControl.Autostart, wmControl.Autoreset, wmControl.Hotkey,false,false, wmControl.NoteHeight, wmControl.NoteWidth, wmControl.FlagIcon, wmControl.LastStart, wmControl.LastStop, wmControl.LastReset);
                     }
                 }
                 else if (wmControl.ControlType == (int)WatchMeControlType.WatchMeCounter)
                 {
-                    string instGuid = (wmControl.TimerGUID).ToString();
-                    AddExistingCounter(instGuid, wmControl.Name, wmControl.CurrentTicks, wmControl.Note, false, wmControl.Category, false, false, wmControl.NoteHeight, wmControl.NoteWidth, wmControl.FlagIcon, wmControl.LastStart, wmControl.LastStop, wmControl.LastReset);
+                    AddExistingCounter(wmControl.TimerGUID.ToString(), wmControl.Name, wmControl.CurrentTicks, wmControl.Note, false, wmControl.Category, false, false, wmControl.NoteHeight, wmControl.NoteWidth, wmControl.FlagIcon, wmControl.LastStart, wmControl.LastStop, wmControl.LastReset);
                 }
             }
 
@@ -510,11 +506,11 @@ namespace WatchMe
                     {
                         if (!timerRow.IsIsCountdownNull() && timerRow.IsCountdown)
                         {
-                            timerRow.ControlType = (int)WatchMeControlType.WatchMeCountdown;
+                            timerRow.ControlType = (short)WatchMeControlType.WatchMeCountdown;
                         }
                         else
                         {
-                            timerRow.ControlType = (int)WatchMeControlType.WatchMeTimer;
+                            timerRow.ControlType = (short)WatchMeControlType.WatchMeTimer;
                         }
                     }
                 }
@@ -606,7 +602,7 @@ namespace WatchMe
                     {
                         if (GetSettingValue("displayInFractions", string.Empty).Equals(true.ToString()))
                         {
-                            configData.Settings.AddSettingsRow(TIMEFORMAT, "0");
+                            configData.Settings.AddSettingsRow(TIMEFORMAT, ((int)ElapsedTimeFormat.DecimalHours).ToString());
                         }
                         else
                         {

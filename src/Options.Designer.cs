@@ -69,10 +69,10 @@ namespace WatchMe
             this.showFocusLight = new System.Windows.Forms.CheckBox();
             this.focusSwitchesLabel = new System.Windows.Forms.Label();
             this.focusSwitches = new System.Windows.Forms.NumericUpDown();
+            this.focusSwitchesUnitLabel = new System.Windows.Forms.Label();
             this.focusMinutesLabel = new System.Windows.Forms.Label();
-            this.focusMinutesLabel2 = new System.Windows.Forms.Label();
             this.focusMinutes = new System.Windows.Forms.NumericUpDown();
-            this.focusMinutesLabel3 = new System.Windows.Forms.Label();
+            this.focusMinutesUnitLabel = new System.Windows.Forms.Label();
             this.warnIfNotActive = new System.Windows.Forms.CheckBox();
             this.inactivityMinutes = new System.Windows.Forms.NumericUpDown();
             this.inactivityMinutesLabel = new System.Windows.Forms.Label();
@@ -748,10 +748,10 @@ namespace WatchMe
             this.warningsPage.Controls.Add(this.inactivityMinutesLabel);
             this.warningsPage.Controls.Add(this.inactivityMinutes);
             this.warningsPage.Controls.Add(this.warnIfNotActive);
-            this.warningsPage.Controls.Add(this.focusMinutesLabel3);
+            this.warningsPage.Controls.Add(this.focusMinutesUnitLabel);
             this.warningsPage.Controls.Add(this.focusMinutes);
-            this.warningsPage.Controls.Add(this.focusMinutesLabel2);
             this.warningsPage.Controls.Add(this.focusMinutesLabel);
+            this.warningsPage.Controls.Add(this.focusSwitchesUnitLabel);
             this.warningsPage.Controls.Add(this.focusSwitches);
             this.warningsPage.Controls.Add(this.focusSwitchesLabel);
             this.warningsPage.Controls.Add(this.showFocusLight);
@@ -804,23 +804,23 @@ namespace WatchMe
                 0,
                 0});
             // 
+            // focusSwitchesUnitLabel
+            // 
+            this.focusSwitchesUnitLabel.AutoSize = true;
+            this.focusSwitchesUnitLabel.Location = new System.Drawing.Point(310, 48);
+            this.focusSwitchesUnitLabel.Name = "focusSwitchesUnitLabel";
+            this.focusSwitchesUnitLabel.Size = new System.Drawing.Size(95, 17);
+            this.focusSwitchesUnitLabel.TabIndex = 3;
+            this.focusSwitchesUnitLabel.Text = "task switches";
+            // 
             // focusMinutesLabel
             // 
             this.focusMinutesLabel.AutoSize = true;
-            this.focusMinutesLabel.Location = new System.Drawing.Point(310, 48);
+            this.focusMinutesLabel.Location = new System.Drawing.Point(40, 82);
             this.focusMinutesLabel.Name = "focusMinutesLabel";
-            this.focusMinutesLabel.Size = new System.Drawing.Size(95, 17);
-            this.focusMinutesLabel.TabIndex = 3;
-            this.focusMinutesLabel.Text = "task switches";
-            // 
-            // focusMinutesLabel2
-            // 
-            this.focusMinutesLabel2.AutoSize = true;
-            this.focusMinutesLabel2.Location = new System.Drawing.Point(40, 82);
-            this.focusMinutesLabel2.Name = "focusMinutesLabel2";
-            this.focusMinutesLabel2.Size = new System.Drawing.Size(81, 17);
-            this.focusMinutesLabel2.TabIndex = 4;
-            this.focusMinutesLabel2.Text = "in the last";
+            this.focusMinutesLabel.Size = new System.Drawing.Size(81, 17);
+            this.focusMinutesLabel.TabIndex = 4;
+            this.focusMinutesLabel.Text = "in the last";
             // 
             // focusMinutes
             // 
@@ -844,14 +844,14 @@ namespace WatchMe
                 0,
                 0});
             // 
-            // focusMinutesLabel3
+            // focusMinutesUnitLabel
             // 
-            this.focusMinutesLabel3.AutoSize = true;
-            this.focusMinutesLabel3.Location = new System.Drawing.Point(310, 82);
-            this.focusMinutesLabel3.Name = "focusMinutesLabel3";
-            this.focusMinutesLabel3.Size = new System.Drawing.Size(53, 17);
-            this.focusMinutesLabel3.TabIndex = 6;
-            this.focusMinutesLabel3.Text = "minutes";
+            this.focusMinutesUnitLabel.AutoSize = true;
+            this.focusMinutesUnitLabel.Location = new System.Drawing.Point(310, 82);
+            this.focusMinutesUnitLabel.Name = "focusMinutesUnitLabel";
+            this.focusMinutesUnitLabel.Size = new System.Drawing.Size(53, 17);
+            this.focusMinutesUnitLabel.TabIndex = 6;
+            this.focusMinutesUnitLabel.Text = "minutes";
             // 
             // warnIfNotActive
             // 
@@ -1163,10 +1163,10 @@ namespace WatchMe
         private System.Windows.Forms.CheckBox showFocusLight;
         private System.Windows.Forms.Label focusSwitchesLabel;
         private System.Windows.Forms.NumericUpDown focusSwitches;
+        private System.Windows.Forms.Label focusSwitchesUnitLabel;
         private System.Windows.Forms.Label focusMinutesLabel;
-        private System.Windows.Forms.Label focusMinutesLabel2;
         private System.Windows.Forms.NumericUpDown focusMinutes;
-        private System.Windows.Forms.Label focusMinutesLabel3;
+        private System.Windows.Forms.Label focusMinutesUnitLabel;
         private System.Windows.Forms.CheckBox warnIfNotActive;
         private System.Windows.Forms.NumericUpDown inactivityMinutes;
         private System.Windows.Forms.Label inactivityMinutesLabel;

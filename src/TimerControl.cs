@@ -71,7 +71,7 @@ namespace WatchMe
 
 		private TimerAlert timerAlert = null;
 
-		private int timeFormat = 2;
+		private int timeFormat = (int)ElapsedTimeFormat.HoursMinutesSeconds;
 		private decimal costPerHour = 0;
 
 		private Color runningForeColour = Color.Lime;
@@ -579,7 +579,7 @@ namespace WatchMe
 				AlertFired(this, null);
 			}
 
-			ItemControls.RunAlertActions(timerAlert, ParentForm, "\"" + TimerName + "\" has run for " + ItemControls.FormatTicks(AlertTicks, 2, 0) + ".");
+			ItemControls.RunAlertActions(timerAlert, ParentForm, "\"" + TimerName + "\" has run for " + ItemControls.FormatTicks(AlertTicks, (int)ElapsedTimeFormat.HoursMinutesSeconds, 0) + ".");
 		}
 
 		private void SetAlert(TimerAlert alert)

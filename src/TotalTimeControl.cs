@@ -8,7 +8,7 @@ namespace WatchMe
 	public class TotalTimeControl : System.Windows.Forms.UserControl
 	{
 		#region Properties and Fields
-		private int timeFormat = 1; // 0 = Decimal hours, 1 = HH::MM, 2 = HH:MM::SS, 3 = HH::MM::SS.SS
+		private int timeFormat = (int)ElapsedTimeFormat.HoursMinutes;
 		private decimal costPerHour;
 		long subTotalCurrentTicks;
 		long totalCurrentTicks;
@@ -174,50 +174,50 @@ namespace WatchMe
 			// previous text.
 			switch (TimeFormat)
 			{
-				case 0: // Hours, decimal
+				case (int)ElapsedTimeFormat.DecimalHours:
 					subTotalTimeDisplay.Text = string.Format("{0:#0.00}", thisSubTotal.TotalHours);
 					totalTimeDisplay.Text = string.Format("{0:#0.00}", thisTotal.TotalHours);	
 					break;
-				case 1: // HH::MM
+				case (int)ElapsedTimeFormat.HoursMinutes:
 					// Days are folded into hours so totals past a day keep counting up; 1 day 2 h
 					// 5 m shows "26:05".
 					subTotalTimeDisplay.Text = string.Format("{0:#00}:{1:00}", thisSubTotal.Hours + (thisSubTotal.Days * 24), thisSubTotal.Minutes);
 					totalTimeDisplay.Text = string.Format("{0:#00}:{1:00}", thisTotal.Hours + (thisTotal.Days * 24), thisTotal.Minutes);
 					break;
-				case 2: // HH:MM::SS
+				case (int)ElapsedTimeFormat.HoursMinutesSeconds:
 					subTotalTimeDisplay.Text = string.Format("{0:#00}:{1:00}:{2:00}", thisSubTotal.Hours + (thisSubTotal.Days * 24), thisSubTotal.Minutes, thisSubTotal.Seconds);
 					totalTimeDisplay.Text = string.Format("{0:#00}:{1:00}:{2:00}", thisTotal.Hours + (thisTotal.Days * 24), thisTotal.Minutes, thisTotal.Seconds);
 					break;
-				case 3: // HH::MM::SS.SS
+				case (int)ElapsedTimeFormat.HoursMinutesSecondsHundredths:
 					// Integer division turns milliseconds into truncated hundredths; 987 ms shows
 					// as "98".
 					subTotalTimeDisplay.Text = string.Format("{0:#00}:{1:00}:{2:00}.{3:00}", (thisSubTotal.Hours + (thisSubTotal.Days * 24)), thisSubTotal.Minutes, thisSubTotal.Seconds, thisSubTotal.Milliseconds / 10);
 					totalTimeDisplay.Text = string.Format("{0:#00}:{1:00}:{2:00}.{3:00}", (thisTotal.Hours + (thisTotal.Days * 24)), thisTotal.Minutes, thisTotal.Seconds, thisTotal.Milliseconds / 10);
 					break;
-				case 4: // Dollars
+				case (int)ElapsedTimeFormat.Cost:
 					// Cost is fractional hours times the rate, shown in the current culture's
 					// currency; 1.5 h at 40 gives 60.00.
 					subTotalTimeDisplay.Text = string.Format("{0:C}", Decimal.Multiply(((decimal)thisSubTotal.TotalHours), this.costPerHour));
 					totalTimeDisplay.Text = string.Format("{0:C}", Decimal.Multiply(((decimal)thisTotal.TotalHours), this.costPerHour));	
 					break;
-				case 5: // Minutes
+				case (int)ElapsedTimeFormat.Minutes:
 					// The "#0" format rounds rather than truncates; 90.6 minutes shows "91".
 					subTotalTimeDisplay.Text = string.Format("{0:#0}", thisSubTotal.TotalMinutes);
 					totalTimeDisplay.Text = string.Format("{0:#0}", thisTotal.TotalMinutes);	
 					break;
-				case 6: // Hours, decimal, 1 digit
+				case (int)ElapsedTimeFormat.DecimalHoursOneDigit:
 					subTotalTimeDisplay.Text = string.Format("{0:#0.0}", thisSubTotal.TotalHours);
 					totalTimeDisplay.Text = string.Format("{0:#0.0}", thisTotal.TotalHours);	
 					break;
-				case 7: // DD:HH::MM::SS
+				case (int)ElapsedTimeFormat.DaysHoursMinutesSeconds:
 					subTotalTimeDisplay.Text = string.Format("{0:#00}:{1:00}:{2:00}:{3:00}", thisSubTotal.Days, thisSubTotal.Hours, thisSubTotal.Minutes, thisSubTotal.Seconds);
 					totalTimeDisplay.Text = string.Format("{0:#00}:{1:00}:{2:00}:{3:00}", thisTotal.Days, thisTotal.Hours, thisTotal.Minutes, thisTotal.Seconds);							
 					break;
-				case 8: // Seconds
+				case (int)ElapsedTimeFormat.Seconds:
 					subTotalTimeDisplay.Text = string.Format("{0:#0}", thisSubTotal.TotalSeconds);
 					totalTimeDisplay.Text = string.Format("{0:#0}", thisTotal.TotalSeconds);	
 					break;
-				case 9: //decimal hours rounded up to the next 6 minutes
+				case (int)ElapsedTimeFormat.DecimalHoursRoundedUp:
 					// Rounding tenths of an hour up gives six-minute steps; 1 h 7 m is 1.1167 h,
 					// which becomes 11.17, ceils to 12 and shows "1.2". An exact tenth is not
 					// rounded further.

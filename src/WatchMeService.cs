@@ -310,7 +310,7 @@ namespace WatchMe
             // partial-name removal; only the log line treats it as empty.
             Program.main.WriteToServiceLog("DeleteTimerByName(" + name + ")");
 
-            return Program.main.ServiceRemoveTimerByParitalName(name);
+            return Program.main.ServiceRemoveTimerByPartialName(name);
         }
 
         /////////////////////////////////////////////////////////////////////////////////////////////////
