@@ -631,8 +631,7 @@ namespace WatchMe
                             newRow.LastStart = timer.LastTimeStarted;
                             newRow.LastStop = timer.LastTimeStopped;
                             newRow.LastReset = timer.LastTimeReset;
-                            // ControlType separates the three item kinds in the shared Timers
-                            // table.
+                            // ControlType separates the three item kinds in the shared Timers table.
                             newRow.ControlType = (short)WatchMeControlType.WatchMeTimer;
                             // The item row is added before its alert, because the alert row takes
                             // newRow as its parent and is tied to it through that relation.
